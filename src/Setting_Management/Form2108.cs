@@ -14,6 +14,7 @@ using static Sunny.UI.UIDataGridView;
 using Microsoft.Win32;
 using System.Drawing;
 using Sunny.UI.Win32;
+using 配置工具;
 
 namespace Setting_Management
 {

@@ -12,6 +12,7 @@ using System.Text.RegularExpressions;
 using System.Runtime;
 using System.Drawing.Imaging;
 using System.Resources;
+using 配置工具;
 
 namespace Setting_Management
 {

@@ -11,6 +11,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Resources;
 using Setting_Management;
+using 配置工具;
 
 
 

@@ -15,8 +15,7 @@ using System.IO.Compression;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Drawing.Text;
-using SerialPortManagers;
-using SerialPortManagers.UpdataModel;
+using 配置工具;
 
 namespace Setting_Management
 {

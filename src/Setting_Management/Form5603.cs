@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Sunny.UI;
-using static Setting_Management.SerialPortManager5603;
+using 配置工具;
 
 namespace Setting_Management
 {

@@ -25,7 +25,7 @@ namespace Setting_Management
             Application.SetCompatibleTextRenderingDefault(false);
             // Subscribed before Run. It catches only exceptions raised on the UI thread.
             Application.ThreadException += Application_ThreadException;
-            Application.Run(new mainformdt());
+            Application.Run(new mainform());
         }
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)

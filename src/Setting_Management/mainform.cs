@@ -120,6 +120,9 @@ namespace Setting_Management
 
         private void uiButton4_Click(object sender, EventArgs e)
         {
+            Form2210 form4 = new Form2210();
+            this.Hide();
+            form4.Show();
         }
 
         /// <summary>

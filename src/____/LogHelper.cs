@@ -11,8 +11,11 @@ namespace 配置工具
     {
         private static readonly string logFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt");
 
+        private static readonly object sync = new object();
+
         public static void WriteLog(string message)
         {
+            lock (sync) File.AppendAllText(logFilePath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + " " + message + Environment.NewLine);
         }
     }
 }

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+/// <summary>The forms' UI thread: one STA thread for every test, because Mono's WinForms delivers Invoke,
+/// BeginInvoke and WindowsFormsSynchronizationContext posts (Task.Delay continuations, async handlers) to the
+/// thread that first created them. Run a test body on it with Run, and pump its messages with Until/Pump.</summary>
+public static class Ui
+{
+    static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+    static Ui()
+    {
+        var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); })
+        { IsBackground = true, Name = "UI" };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    /// <summary>Runs body on the UI thread and waits for it (at most timeoutMs); its exception fails the test.</summary>
+    public static void Run(Action body, int timeoutMs = 120000)
+    {
+        ExceptionDispatchInfo error = null;
+        var done = new ManualResetEventSlim();
+        work.Add(() =>
+        {
+            try
+            {
+                if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                body();
+            }
+            catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
+            finally { done.Set(); }
+        });
+        if (!done.Wait(timeoutMs)) throw new TimeoutException("the UI thread is still busy (a modal dialog left open?)");
+        error?.Throw();
+    }
+
+    /// <summary>Pumps the UI thread's messages until condition holds or timeoutMs pass; returns whether it holds.</summary>
+    public static bool Until(Func<bool> condition, int timeoutMs = 5000)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (clock.ElapsedMilliseconds > timeoutMs) return false;
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        return true;
+    }
+
+    /// <summary>Pumps the UI thread's messages for ms milliseconds.</summary>
+    public static void Pump(int ms) => Until(() => false, ms);
+}
