@@ -202,7 +202,7 @@ namespace Setting_Management
             uiComboBox16.SelectedIndex = 0;
             languageTextChage();
             // This is set after the texts are loaded. The change fires
-            // uiComboBox5_SelectedIndexChanged, which runs ChangeMode before any port is open.
+            // uiComboBox5_SelectedIndexChanged, which does nothing while no port is open.
             uiComboBox5.SelectedIndex = 0;
             string[] ports = SerialPort.GetPortNames();
             if (ports.Length != 0)
@@ -724,8 +724,8 @@ namespace Setting_Management
                 AppendTextWithScrollingSD(writeFreq);
                 List<string> lines = spManager.Readlines();
                 AppendTextWithScrolling(lines);
-                // The success text needs more than one reply line, with "OK" in the first.
-                if (lines.Count > 1 && lines[0].Contains("OK"))
+                // The success text needs "OK" in the first reply line.
+                if (lines.Count > 0 && lines[0].Contains("OK"))
                 {
                     uiLabel1.Text = languageManager.String("succeed");
 
@@ -1988,7 +1988,7 @@ namespace Setting_Management
         /// <param name="e"></param>
         private void uiComboBox5_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (isOperationInProgress)
+            if (isOperationInProgress || !spManager.SeriesPortsIsOpen())
             {
                 // 如果操作正在进行中，则直接返回
                 return;

@@ -71,8 +71,7 @@ namespace 配置工具
         }
 
         /// <summary>
-        /// Set only by FindPort when the open fails. It is never cleared, so it can hold an earlier
-        /// error.
+        /// Set by FindPort when the open fails, and cleared by the next FindPort.
         /// </summary>
         public string LastError { get; private set; }
 
@@ -80,6 +79,7 @@ namespace 配置工具
         public void FindPort(List<string> serialSettings)
         {
             string portName = serialSettings[0];
+            LastError = null;
             baudRate = Convert.ToInt32(serialSettings[1]);
             int dataBits = Convert.ToInt32(serialSettings[2]);
             StopBits stopBits = (StopBits)Enum.Parse(typeof(StopBits), serialSettings[3]);
