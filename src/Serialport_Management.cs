@@ -188,6 +188,7 @@ public class SerialPortManager5603
             // WriteLine adds the port's NewLine after the explicit "\r\n".
             serialPort.WriteLine("AT+SEND=" + add + "," + length.ToString() + "," + command + "\r\n");
             Console.WriteLine("AT+SEND=" + add + "," + length.ToString() + "," + command);
+            responseReceivedEvent.WaitOne(ReadTimeout); // 等待接收事件信号
         }
 
     }
@@ -425,10 +426,10 @@ public class SerialPortManager5603
             {
                 // Substring(6) skips "+NNMI" and the character after it. The fields are taken as
                 // address first, noise last and hex data second to last. For example,
-                // "+NNMI:12,4142,-90" gives address "12", data "AB" and noise "-90". Any trailing
-                // line end stays in the last field. A +NNMI frame with fewer than three comma
+                // "+NNMI:12,4142,-90" gives address "12", data "AB" and noise "-90". The trailing
+                // line end is trimmed off the last field. A +NNMI frame with fewer than three comma
                 // fields raises no event.
-                string[] parts = receivedHex.Substring(6).Split(',');
+                string[] parts = receivedHex.Substring(6).TrimEnd().Split(',');
                 Console.WriteLine("源数据:" + receivedHex);
                 // 打印解析出的部分
                 Console.WriteLine("地址: " + parts[0]);
@@ -455,9 +456,8 @@ public class SerialPortManager5603
                 // gives -90.
                 int addr = (receivedData[0] << 8) + receivedData[1];
                 sbyte noise = (sbyte)receivedData[2];
-                // The data starts at byte 3. PadLeft(16) pads to at least 8 bytes, so 2 data bytes
-                // "4142" become six NUL characters followed by "AB".
-                string translatedString = HexStringToString(BitConverter.ToString(allData.ToArray(), 3).Replace("-", "").PadLeft(16, '0'));
+                // The data starts at byte 3, so 2 data bytes "4142" give "AB".
+                string translatedString = HexStringToString(BitConverter.ToString(allData.ToArray(), 3).Replace("-", ""));
 
                 Console.WriteLine("源数据:" + receivedHex);
                 Console.WriteLine("地址: " + addr.ToString());

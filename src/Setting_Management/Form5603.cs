@@ -449,8 +449,10 @@ namespace Setting_Management
                     "None"
                 };
                 // Each trial baud uses a new SerialPortManager5603 instance, which replaces
-                // spManager.
+                // spManager, so the form's two handlers are subscribed on it again.
                 spManager = new SerialPortManager5603();
+                spManager.DataReceivedEvent += UpdateTextBox;
+                spManager.AddrNoiseTranslateEvent += UpdateAddrNosie;
                 spManager.FindPort(portInfo);
                 // A non-empty LastError stops the whole scan, and that text is shown in the
                 // failure message.
