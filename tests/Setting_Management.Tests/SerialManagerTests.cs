@@ -213,8 +213,7 @@ public class SerialManagerTests
                 Assert.True(SpinWait.SpinUntil(() => frames.Count > 0, 3000));
             }
             var frame = frames.Single();
-            Assert.Equal(("300", "AB"), (frame.Addr, frame.Data));
-            Assert.Equal("-90", frame.Noise.TrimEnd());              // the line end stays on the noise field
+            Assert.Equal(("300", "-90", "AB"), (frame.Addr, frame.Noise, frame.Data));
             manager.ReleaseSerialPort();
         }
     }
