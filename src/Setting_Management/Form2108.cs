@@ -148,7 +148,9 @@ namespace Setting_Management
             if (value)
             {
                 // 添加数据接收事件处理程序
+                spManager.DataReceivedEvent -= UpdateTextBox;
                 spManager.DataReceivedEvent += UpdateTextBox; // 添加串口接收数据的事件
+                spManager.DeviceConnectEvent -= UpdateDeviceRequest;
                 spManager.DeviceConnectEvent += UpdateDeviceRequest;
 
                 uiLabel1.Text = "串口初始化中";
@@ -217,7 +219,7 @@ namespace Setting_Management
                 }
 
                 uiLabel1.Text = "串口已关闭";
-                uiLabel4.Text = "设备编号";
+                uiLabel6.Text = "设备编号";
                 uiLabel12.Text = "CELL ID";
                 uiLabel5.Text = "当前软件版本：";
                 SetControlsEnabled(false); // 关闭时禁用所有按钮
@@ -450,9 +452,9 @@ namespace Setting_Management
                 AppendTextWithScrollingSD(frequency);
                 List<string> recvBuff1 = spManager.Readlines();
                 AppendTextWithScrolling(recvBuff1);
-                // Success needs at least two reply lines with OK on the first. Otherwise the
-                // status label is left unchanged.
-                if (recvBuff1.Count > 1 && recvBuff1[0].Contains("OK"))
+                // Success needs OK on the first reply line. Otherwise the status label is left
+                // unchanged.
+                if (recvBuff1.Count > 0 && recvBuff1[0].Contains("OK"))
                 {
                     uiLabel1.Text = "配置成功";
                 }
@@ -1211,6 +1213,7 @@ namespace Setting_Management
                     uiButton20.Text = "拒绝接入";
                     uiSwitch3.Active = true;
                 }
+                ignoreSwitchEvent = false; // the switch may not have changed, so no event cleared it
                 uiButton22.Style = UIStyle.Gray;
                 // The guard is cleared inside this continuation, after the controls are updated,
                 // instead of in a separate delay.
@@ -1223,7 +1226,7 @@ namespace Setting_Management
         private void uiSwitch3_ValueChanged_1(object sender, bool value)
         {
             // Set by uiButton22_Click so that a switch change made from code is not echoed to the
-            // device. It is cleared by the first event it swallows.
+            // device. It is cleared by the event it swallows, or after the reply is applied.
             if (ignoreSwitchEvent)
             {
                 ignoreSwitchEvent = false;  // 重置标记
