@@ -188,7 +188,7 @@ namespace Setting_Management
                     spManager.ClosePort();
                 }
                 uiLabel1.Text = "串口已关闭";
-                uiLabel4.Text = "设备编号";
+                uiLabel6.Text = "设备编号";
                 uiLabel12.Text = "CELL ID";
                 uiLabel5.Text = "当前软件版本：";
                 SetControlsEnabled(false);
@@ -407,7 +407,7 @@ namespace Setting_Management
                 AppendTextWithScrollingSD(sendNew);
                 List<string> ret1 = spManager.Readlines();
                 AppendTextWithScrolling(ret1);
-                if (ret1.Count > 1)
+                if (ret1.Count > 0)
                 {
                     if (ret1[0].Contains("OK"))
                     {

@@ -242,7 +242,7 @@ namespace 配置工具
             // A "+DEV:" prefix marks a device connect notice.
             if (data.Length > 0 && data.StartsWith("+DEV:"))
             {
-                DeviceConnectEvent(data);
+                DeviceConnectEvent?.Invoke(data);
             }
         }
 

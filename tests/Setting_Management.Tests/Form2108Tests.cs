@@ -5,15 +5,10 @@ using System.Windows.Forms;
 using Setting_Management;
 using Sunny.UI;
 using Xunit;
-using 配置工具;
 
 // Form2108's jobs against the module stand-in playing a 2108.
 public class Form2108Tests
 {
-    static string[] Listed(Screen2108 s) => s.Get<ListBox>("uiListBox1").Items.Cast<string>().ToArray();
-
-    static bool PortOpen(Screen2108 s) => s.Get<SerialPortManager2108>("spManager").SeriesPortsIsOpen();
-
     // The device controls open up once the auth mode is read (local authentication on a fresh module).
     static void ReadAuthMode(Screen2108 s)
     {
@@ -28,7 +23,7 @@ public class Form2108Tests
         ReadAuthMode(s);
         foreach (var esn in esns) s.Send($"AT+DEV=0,{esn},0,24");
         s.Click("uiSymbolButton2");
-        Assert.Equal(esns, Listed(s));
+        Assert.Equal(esns, s.Listed);
     }
 
     [Fact]
@@ -57,7 +52,7 @@ public class Form2108Tests
         {
             Assert.False(s.Get<Control>("uiButton1").Enabled);
             s.Open();
-            Assert.True(PortOpen(s));
+            Assert.True(s.PortOpen);
             Assert.True(s.Answered("AT+MQTT=0,0", "OK"));
             Assert.Equal("串口已打开", s["uiLabel1"]);
             Assert.Equal("A840410000002108", s["uiLabel6"].Trim());
@@ -65,7 +60,7 @@ public class Form2108Tests
             Assert.Equal("0001", s["uiLabel12"].Trim());
 
             s.Get<UISwitch>("uiSwitch1").Active = false;
-            Assert.False(PortOpen(s));
+            Assert.False(s.PortOpen);
             Assert.Equal(("串口已关闭", "设备编号", "CELL ID", "当前软件版本："),
                 (s["uiLabel1"], s["uiLabel6"], s["uiLabel12"], s["uiLabel5"]));
             Assert.False(s.Get<Control>("uiButton1").Enabled);
@@ -82,7 +77,7 @@ public class Form2108Tests
             var power = s.Get<UISwitch>("uiSwitch1");
             power.Active = true;
             Assert.False(power.Active);
-            Assert.False(PortOpen(s));
+            Assert.False(s.PortOpen);
             Assert.Equal("请插入串口并重新选择", s["uiLabel1"]);
         }
     });
@@ -183,7 +178,7 @@ public class Form2108Tests
             s.Click("uiButton18");
             Assert.True(s.Answered("AT+DEF", "OK"));
             Assert.False(s.Get<UISwitch>("uiSwitch1").Active);
-            Assert.False(PortOpen(s));
+            Assert.False(s.PortOpen);
             Assert.Equal("恢复出厂设置", s["uiLabel1"]);
             Assert.False(s.Get<Control>("uiButton18").Enabled);
         }
@@ -290,12 +285,12 @@ public class Form2108Tests
         {
             ReadAuthMode(s);
             s.Click("uiSymbolButton2");
-            Assert.Equal(new[] { "当前无设备" }, Listed(s));
+            Assert.Equal(new[] { "当前无设备" }, s.Listed);
             s.Send("AT+DEV=0,ESN01,0,24");
             s.Send("AT+DEV=0,ESN02,2,12");
             s.Click("uiSymbolButton2");
             Assert.True(s.Answered("AT+DEV?", "ESN01,0,24"));
-            Assert.Equal(new[] { "ESN01", "ESN02" }, Listed(s));
+            Assert.Equal(new[] { "ESN01", "ESN02" }, s.Listed);
         }
     });
 
@@ -321,12 +316,12 @@ public class Form2108Tests
             s.Select("uiComboBox9", 12);
             s.Click("uiButton19");
             Assert.True(s.Logged("→AT+DEV=0,ESN05,3,12"));
-            Assert.Equal(new[] { "ESN05" }, Listed(s));
+            Assert.Equal(new[] { "ESN05" }, s.Listed);
             s.Get<UISwitch>("uiSwitch3").Active = true;
             s["uiTextBox11"] = "ESN06";
             s.Click("uiButton19");
             Assert.True(s.Logged("→AT+DEV=2,ESN06,3,12"));
-            Assert.Equal(new[] { "ESN05", "ESN06" }, Listed(s));
+            Assert.Equal(new[] { "ESN05", "ESN06" }, s.Listed);
         }
     });
 
@@ -339,12 +334,12 @@ public class Form2108Tests
             s.Get<ListBox>("uiListBox1").SelectedIndex = 0;
             s.Click("uiButton20");
             Assert.True(s.Logged("→AT+DEV=1,ESN01"));
-            Assert.Equal(new[] { "ESN02" }, Listed(s));
+            Assert.Equal(new[] { "ESN02" }, s.Listed);
             s.Get<UISwitch>("uiSwitch3").Active = true;
             s.Get<ListBox>("uiListBox1").SelectedIndex = 0;
             s.Click("uiButton20");
             Assert.True(s.Logged("→AT+DEV=3,ESN02"));
-            Assert.Equal(new[] { "当前无设备" }, Listed(s));
+            Assert.Equal(new[] { "当前无设备" }, s.Listed);
         }
     });
 
@@ -476,9 +471,9 @@ public class Form2108Tests
         }))
         {
             Assert.False(start.Visible);
-            Assert.True(PortOpen(s));
+            Assert.True(s.PortOpen);
             s.Form.Close();
-            Assert.False(PortOpen(s));
+            Assert.False(s.PortOpen);
             Assert.Empty(Application.OpenForms);
             Assert.True(start.IsDisposed);
         }

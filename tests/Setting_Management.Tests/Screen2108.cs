@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Setting_Management;
 using Sunny.UI;
 using Xunit;
+using 配置工具;
 
 /// <summary>Form2108 or Form2210 (the same controls, less a few on 2210) shown on a module stand-in of its model,
 /// with the serial driver running and message boxes answered; by default its port is picked and switched on.
@@ -41,6 +42,10 @@ sealed class Screen2108 : IDisposable
     }
 
     public string Log => this["uiRichTextBox1"];
+
+    public string[] Listed => Get<ListBox>("uiListBox1").Items.Cast<string>().ToArray();
+
+    public bool PortOpen => Get<SerialPortManager2108>("spManager").SeriesPortsIsOpen();
 
     /// <summary>Picks the module's port and switches it on; returns once the identity is read and the controls enabled.</summary>
     public void Open()
@@ -78,7 +83,7 @@ sealed class Screen2108 : IDisposable
 
     /// <summary>A firmware file of records [addr][len][type][payload], 526 bytes each (the form's packet size),
     /// the last one of type FE; set as the form's file chooser sets it.</summary>
-    public string ChooseFirmware(int records, byte firstType = 0x00)
+    public void ChooseFirmware(int records, byte firstType = 0x00)
     {
         var file = firmware = Path.Combine(Path.GetTempPath(), $"fw{Line.PortName.Substring(11)}.bin");
         var bytes = new List<byte>();
@@ -93,7 +98,6 @@ sealed class Screen2108 : IDisposable
         File.WriteAllBytes(file, bytes.ToArray());
         this["uiLabel16"] = file;
         Form.GetType().GetField("strUpgradeFileFullName").SetValue(Form, file);
-        return file;
     }
 
     public void Dispose()

@@ -1,0 +1,400 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Setting_Management;
+using Sunny.UI;
+using Xunit;
+
+// Form2210's jobs against the module stand-in playing a 2210.
+public class Form2210Tests
+{
+    // The given devices added on the module, then the device list read.
+    static void ListDevices(Screen2108 s, params string[] esns)
+    {
+        foreach (var esn in esns) s.Send($"AT+DEV=0,{esn},0");
+        s.Click("uiSymbolButton2");
+        Assert.Equal(esns, s.Listed);
+    }
+
+    [Fact]
+    public void Port_list_shows_the_ports_and_is_read_again_on_drop_down() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210", open: false))
+        {
+            var ports = s.Get<ComboBox>("uiComboBox1");
+            Assert.Contains(s.Line.PortName, ports.Items.Cast<string>());
+            string plugged;
+            using (var other = new ModuleLine("2210"))
+            {
+                Screen2108.DropDown(ports);
+                Assert.Contains(plugged = other.PortName, ports.Items.Cast<string>());
+                Assert.Equal(0, ports.SelectedIndex);
+            }
+            Screen2108.DropDown(ports);
+            Assert.DoesNotContain(plugged, ports.Items.Cast<string>());
+        }
+    });
+
+    [Fact]
+    public void Switching_on_shows_EUI_version_and_cell_id_and_off_resets_them() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210", open: false))
+        {
+            Assert.False(s.Get<Control>("uiButton1").Enabled);
+            s.Open();
+            Assert.True(s.PortOpen);
+            Assert.Equal("串口已打开", s["uiLabel1"]);
+            Assert.Equal("A840410000002210", s["uiLabel6"].Trim());
+            Assert.Equal("Version：2.0.0", s["uiLabel5"].Trim());
+            Assert.Equal("0001", s["uiLabel12"].Trim());
+
+            s.Get<UISwitch>("uiSwitch1").Active = false;
+            Assert.False(s.PortOpen);
+            Assert.Equal(("串口已关闭", "设备编号", "CELL ID", "当前软件版本："),
+                (s["uiLabel1"], s["uiLabel6"], s["uiLabel12"], s["uiLabel5"]));
+            Assert.False(s.Get<Control>("uiButton1").Enabled);
+        }
+    });
+
+    [Fact]
+    public void Read_config_shows_frequency_rates_power_and_time() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            foreach (var set in new[] { "AT+FREQ=7", "AT+SYMBOL=01,03", "AT+PWR=20", "AT+TIME=2025-06-01 08:30:00" })
+                s.Send(set);
+            s.Click("uiButton1");
+            Assert.Equal((7, 7, "4.8kpbs", "19.2kpbs", 20), (s.Get<ComboBox>("uiComboBox6").SelectedIndex,
+                s.Get<ComboBox>("uiComboBox3").SelectedIndex, s["uiComboBox7"], s["uiComboBox4"],
+                s.Get<ComboBox>("uiComboBox8").SelectedIndex));
+            Assert.Equal("471.7MHz", s["uiComboBox6"]);
+            Assert.Equal("2025-06-01 08:30:00", s["uiTextBox4"].Trim());
+            Assert.True(s.Answered("AT+FREQ?", "UL:471.70MHz"));
+        }
+    });
+
+    [Fact]
+    public void Set_frequency_sends_the_channel_and_reports_success() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Select("uiComboBox6", 10);
+            s.Click("uiButton17");
+            Assert.True(s.Answered("AT+FREQ=10", "OK"));
+            Assert.Equal("配置成功", s["uiLabel1"]);
+            s.Send("AT+FREQ?");
+            Assert.True(s.Answered("AT+FREQ?", "UL:472.30MHz"));
+        }
+    });
+
+    [Fact]
+    public void Set_power_sends_the_dBm_and_reports_success() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Select("uiComboBox8", 20);
+            s.Click("uiButton7");
+            Assert.True(s.Answered("AT+PWR=20", "OK"));
+            Assert.Equal("配置成功", s["uiLabel1"]);
+            s.Send("AT+PWR?");
+            Assert.True(s.Answered("AT+PWR?", "20 dBm"));
+        }
+    });
+
+    [Fact]
+    public void Set_rates_sends_downlink_and_uplink_codes_and_reports_success() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Select("uiComboBox7", 3);
+            s.Select("uiComboBox4", 4);
+            s.Click("uiButton2");
+            Assert.True(s.Answered("AT+SYMBOL=03,04", "DL:19.2 kbps"));
+            Assert.True(s.Logged("←UL:76.8 kbps"));
+            Assert.Equal("配置成功", s["uiLabel1"]);
+        }
+    });
+
+    [Fact]
+    public void Factory_reset_resets_the_module_and_closes_the_port() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Click("uiButton18");
+            Assert.True(s.Answered("AT+DEF", "OK"));
+            Assert.False(s.Get<UISwitch>("uiSwitch1").Active);
+            Assert.False(s.PortOpen);
+            Assert.Equal("恢复出厂设置", s["uiLabel1"]);
+            Assert.False(s.Get<Control>("uiButton18").Enabled);
+        }
+    });
+
+    [Fact]
+    public void Raw_send_sends_the_text_and_refuses_an_empty_one() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Send("");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("发送内容为空", "无法发送"))));
+            s.Send("AT+CELLID?");
+            Assert.True(s.Answered("AT+CELLID?", "0001"));
+        }
+    });
+
+    [Fact]
+    public void Clear_empties_the_log() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Send("AT+CELLID?");
+            Assert.True(s.Logged("←0001"));
+            s.Click("uiButton9");
+            Assert.Empty(s.Log);
+        }
+    });
+
+    [Fact]
+    public void Reboot_sends_the_command() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Click("uiButton12");
+            Assert.True(s.Answered("AT+REBOOT", "OK"));
+        }
+    });
+
+    [Fact]
+    public void Channel_query_auto_channel_toggle_and_channel_switch() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Click("uiButton10");
+            Assert.True(s.Answered("AT+CHANNEL?", "CHANNEL:0,0"));
+            s.Click("uiButton5");
+            Assert.True(s.Answered("AT+CHANNEL=0,1", "OK"));
+            Assert.Equal("信道自动选择:开", s["uiButton5"]);
+            s.Click("uiButton5");
+            Assert.True(s.Answered("AT+CHANNEL=0,0", "OK"));
+            Assert.Equal("信道自动选择:关", s["uiButton5"]);
+            s.Click("uiButton11");
+            Assert.True(s.Answered("AT+CHANNEL=1", "OK"));
+            s.Click("uiButton10");
+            Assert.True(s.Logged("←CHANNEL:0,1"));
+        }
+    });
+
+    [Fact]
+    public void Gateway_config_query_shows_the_reply() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Click("uiButton14");
+            Assert.True(s.Answered("AT+GWCONFIG?", "UL:470.30MHz"));
+        }
+    });
+
+    [Fact]
+    public void Set_time_sends_the_time_box() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s["uiTextBox4"] = "2025-06-01 08:30:00";
+            s.Click("uiButton16");
+            Assert.True(s.Answered("AT+TIME=2025-06-01 08:30:00", "OK"));
+            s.Send("AT+TIME?");
+            Assert.True(s.Answered("AT+TIME?", "2025-06-01 08:30:00"));
+        }
+    });
+
+    [Fact]
+    public void Device_list_shows_the_ESNs_or_none() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Click("uiSymbolButton2");
+            Assert.Equal(new[] { "当前无设备" }, s.Listed);
+            s.Send("AT+DEV=0,ESN01,0");
+            s.Send("AT+DEV=0,ESN02,2");
+            s.Click("uiSymbolButton2");
+            Assert.True(s.Answered("AT+DEV?", "ESN01,0"));
+            Assert.Equal(new[] { "ESN01", "ESN02" }, s.Listed);
+        }
+    });
+
+    [Fact]
+    public void Picking_a_device_puts_its_ESN_in_the_box() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            ListDevices(s, "ESN01", "ESN02");
+            s.Get<ListBox>("uiListBox1").SelectedIndex = 1;
+            Assert.Equal("ESN02", s["uiTextBox11"]);
+        }
+    });
+
+    [Fact]
+    public void Add_sends_the_ESN_and_power_type_and_lists_the_device() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s["uiTextBox11"] = "ESN05";
+            s.Select("uiComboBox5", 1);
+            s.Click("uiButton19");
+            Assert.True(s.Logged("→AT+DEV=0,ESN05,2"));
+            Assert.Equal(new[] { "ESN05" }, s.Listed);
+        }
+    });
+
+    [Fact]
+    public void Delete_removes_the_device() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            ListDevices(s, "ESN01", "ESN02");
+            s.Get<ListBox>("uiListBox1").SelectedIndex = 0;
+            s.Click("uiButton20");
+            Assert.True(s.Logged("→AT+DEV=1,ESN01"));
+            Assert.Equal(new[] { "ESN02" }, s.Listed);
+        }
+    });
+
+    [Fact]
+    public void AT_command_and_data_go_to_the_node_of_the_ESN() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s["uiTextBox11"] = "ESN01";
+            s["uiTextBox8"] = "AT+VER?";
+            s.Click("uiButton13");
+            Assert.True(s.Answered("AT+ATCMD=ESN01,AT+VER?", "OK"));
+            s["uiTextBox9"] = "0A1B2C";
+            s.Click("uiButton21");
+            Assert.True(s.Answered("AT+SEND=ESN01,3,0A1B2C", "OK"));
+        }
+    });
+
+    [Fact]
+    public void Device_commands_send_nothing_without_an_ESN() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s["uiTextBox8"] = "AT+VER?";
+            s["uiTextBox9"] = "0A1B2C";
+            foreach (var button in new[] { "uiButton19", "uiButton20", "uiButton13", "uiButton21" }) s.Click(button);
+            Ui.Pump(500);
+            Assert.DoesNotContain("→AT+DEV=", s.Log);
+            Assert.DoesNotContain("→AT+ATCMD", s.Log);
+            Assert.DoesNotContain("→AT+SEND", s.Log);
+        }
+    });
+
+    [Fact]
+    public void A_device_notice_is_logged_and_the_program_goes_on() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            var stderr = Console.Error;
+            var errors = new StringWriter();                   // where the serial driver reports a failed handler
+            Console.SetError(errors);
+            try
+            {
+                s.Line.Inject("+DEV:ESN77,1");
+                Assert.True(s.Logged("←+DEV:ESN77,1"));
+                s.Line.Inject("+NNMI:after");
+                Assert.True(s.Logged("←+NNMI:after"));
+            }
+            finally { Console.SetError(stderr); }
+            Assert.Equal("", errors.ToString());
+        }
+    });
+
+    [Fact]
+    public void Receive_monitor_logs_unsolicited_data() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Line.Inject("+NNMI:4,01020304");
+            Assert.True(s.Logged("←+NNMI:4,01020304"));
+        }
+    });
+
+    [Fact]
+    public void Upgrade_panel_shows_the_version_and_locks_the_commands_until_closed() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            var panel = s.Get<Control>("uiPanel1");
+            Assert.False(panel.Visible);
+            s.Click("uiButton4");
+            Assert.True(panel.Visible);
+            Assert.Equal("Version：2.0.0", s["uiLabel18"].Trim());
+            Assert.False(s.Get<Control>("uiButton1").Enabled);
+            s.Click("uiSymbolButton1");
+            Assert.False(panel.Visible);
+            Assert.True(s.Get<Control>("uiButton1").Enabled);
+        }
+    });
+
+    [Fact]
+    public void Upgrade_needs_a_file_then_sends_it_with_progress_and_can_be_cancelled() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            var bar = s.Get<UIProcessBar>("uiProcessBar1");
+            s.Click("uiButton4");
+            s.Click("uiButton6");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("请先选择升级文件", "失败"))));
+
+            s.ChooseFirmware(12);
+            var seen = new System.Collections.Generic.HashSet<int>();
+            s.Click("uiButton6");
+            Assert.True(Ui.Until(() => { seen.Add(bar.Value); return s.Boxes.Shown.Any(b => b.Caption == "升级成功"); }, 20000));
+            Assert.Equal(100, bar.Value);
+            Assert.Contains(seen, v => v > 0 && v < 100);
+            Assert.Equal("升级", s["uiButton6"]);
+
+            s.ChooseFirmware(60);
+            s.Click("uiButton6");
+            Assert.True(Ui.Until(() => bar.Value > 0));
+            s.Click("uiSymbolButton1");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("升级结束，请点按设备按钮退出ota模式", "升级失败")), 20000));
+            Assert.Equal(0, bar.Value);
+            Assert.True(s.Get<Control>("uiPanel1").Visible);
+        }
+    });
+
+    [Fact]
+    public void Upgrade_fails_when_the_module_refuses_a_frame() => Ui.Run(() =>
+    {
+        using (var s = new Screen2108("2210"))
+        {
+            s.Click("uiButton4");
+            s.ChooseFirmware(3, firstType: 0x07);              // a record type the module does not take
+            s.Click("uiButton6");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("升级结束，请点按设备按钮退出ota模式", "升级失败")), 20000));
+            Assert.Equal(0, s.Get<UIProcessBar>("uiProcessBar1").Value);
+            Assert.True(s.Get<Control>("uiButton6").Enabled);
+        }
+    });
+
+    [Fact]
+    public void Opened_from_the_start_screen_and_closed_it_ends_the_program() => Ui.Run(() =>
+    {
+        var start = new mainform();
+        using (var s = new Screen2108("2210", show: () =>
+        {
+            start.Show();
+            start.Controls.Find("uiButton4", true).OfType<Button>().Single().PerformClick();
+            return Application.OpenForms.OfType<Form2210>().Single();
+        }))
+        {
+            Assert.False(start.Visible);
+            Assert.True(s.PortOpen);
+            s.Form.Close();
+            Assert.False(s.PortOpen);
+            Assert.Empty(Application.OpenForms);
+            Assert.True(start.IsDisposed);
+        }
+    });
+}
