@@ -934,7 +934,8 @@ public class SerialPortManager
     public void Monitorstar() //开启按照固定帧头读取
     {
         // serialPort must already exist, or this throws NullReferenceException. Calling it twice
-        // delivers each chunk twice.
+        // still subscribes once, so the one removal in Sendcommand stops the monitor.
+        serialPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(DataReceivedHandler);
         serialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(DataReceivedHandler);
     }
 

@@ -346,7 +346,7 @@ namespace Setting_Management
                     // waits before releasing isOperationInProgress.
                     stopTime = spManager2.ReadTimeout;
                     SetControlsEnabled1(true);
-                        ((Control)uiPanel1).Visible = false;
+                        ((Control)uiPanel2).Visible = false;
                     spManager2.Sendcommand("AT+MODE");
                     // Any reply line to AT+MODE is taken as a live device. An empty list means
                     // nothing answered within the timeout.
@@ -560,7 +560,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton5).Enabled = false;
+            ((Control)uiButton15).Enabled = false;
         roundprocess2(200);
         // The value sent is the combo position, not the item text, so uiComboBox13's item order
         // must match the device's channel numbering.
@@ -597,7 +597,7 @@ namespace Setting_Management
 
         }
         spManager2.Monitorstar();
-            ((Control)uiButton5).Enabled = true;
+            ((Control)uiButton15).Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -613,7 +613,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton6).Enabled = false;
+            ((Control)uiButton16).Enabled = false;
         roundprocess2(200);
 
         // Exactly four reply lines are read. Any further ports in the reply stay unread in the
@@ -681,15 +681,15 @@ namespace Setting_Management
             // The device letters N, E and O are turned back into the combo wording. Any other
             // letter gives an empty search text.
             string adata = extractedData1 == "N" ? "None" : (extractedData1 == "E" ? "Even" : (extractedData1 == "O" ? "Odd" : ""));
-            // 设置uiComboBox16的选中项为adata
-            int selectedIndex3 = uiComboBox16.FindString(adata);
+            // 设置uiComboBox16的选中项为extractedData2
+            int selectedIndex3 = uiComboBox16.FindString(extractedData2);
 
             if (selectedIndex3 != -1)
             {
                 uiComboBox16.SelectedIndex = selectedIndex3;
             }
-            // 设置uiComboBox17的选中项为extractedData2
-            int selectedIndex4 = uiComboBox17.FindString(extractedData2);
+            // 设置uiComboBox17的选中项为adata
+            int selectedIndex4 = uiComboBox17.FindString(adata);
 
             if (selectedIndex4 != -1)
             {
@@ -710,15 +710,15 @@ namespace Setting_Management
                 uiComboBox18.SelectedIndex = selectedIndex2;
             }
             string adata = extractedData1 == "N" ? "None" : (extractedData1 == "E" ? "Even" : (extractedData1 == "O" ? "Odd" : ""));
-            // 设置uiComboBox19的选中项为adata
-            int selectedIndex3 = uiComboBox19.FindString(adata);
+            // 设置uiComboBox19的选中项为extractedData2
+            int selectedIndex3 = uiComboBox19.FindString(extractedData2);
 
             if (selectedIndex3 != -1)
             {
                 uiComboBox19.SelectedIndex = selectedIndex3;
             }
-            // 设置uiComboBox20的选中项为extractedData2
-            int selectedIndex4 = uiComboBox20.FindString(extractedData2);
+            // 设置uiComboBox20的选中项为adata
+            int selectedIndex4 = uiComboBox20.FindString(adata);
 
             if (selectedIndex4 != -1)
             {
@@ -733,7 +733,7 @@ namespace Setting_Management
         }
 
         spManager2.Monitorstar();
-            ((Control)uiButton6).Enabled = true;
+            ((Control)uiButton16).Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -799,10 +799,10 @@ namespace Setting_Management
         {
             return;
         }
+        uiButton15_Click(sender, e);
         isOperationInProgress = true;
             ((Control)uiButton4).Enabled = false;
         roundprocess2(200);
-        uiButton15_Click(sender, e);
         uiCheckBox3.Checked = true; uiCheckBox4.Checked = true;
         string mode1 = null, mode2 = null;
         List<string> dl = new List<string>();

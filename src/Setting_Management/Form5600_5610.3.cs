@@ -585,7 +585,7 @@ namespace Setting_Management
             }
             else
             {
-                this.uiProcessBar2.Value = 0;
+                this.uiProcessBar1.Value = 0;
                 updataStaute = false;
                 MessageBox.Show("升级失败", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 await otaOut("正在恢复版本", 30);
@@ -785,7 +785,7 @@ namespace Setting_Management
         }
         private void uiSymbolButton2_Click(object sender, EventArgs e)
         {
-            mcuTp5600File = string.Empty;
+            mcuTp5600File = null;
             uiPanel2.Visible = true;
             SetControlsEnabled1(false);
             findVersion2();

@@ -643,7 +643,7 @@ namespace Setting_Management
             }
             // The placeholder "当前无设备" contains "当前", which the delete handler checks so it never
             // sends the placeholder as an address.
-            if (this.uiListBox2.Count < 1)
+            if (this.uiListBox2.Count < 1 || alldevice.Count == 1)
             {
                 this.uiListBox2.Items.Clear();
                 this.uiListBox2.Items.Add("当前无设备");
