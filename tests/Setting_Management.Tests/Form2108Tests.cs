@@ -6,7 +6,8 @@ using Setting_Management;
 using Sunny.UI;
 using Xunit;
 
-// Form2108's jobs against the module stand-in playing a 2108.
+// Form2108's jobs against the module stand-in playing a 2108; the theories are also Form2210's jobs (the same
+// screen less a few controls), run on each form against the stand-in of its model. Form2210's own: Form2210Tests.
 public class Form2108Tests
 {
     // The device controls open up once the auth mode is read (local authentication on a fresh module).
@@ -17,24 +18,24 @@ public class Form2108Tests
         Assert.True(Ui.Until(() => s.Get<Control>("uiButton19").Enabled && !s.Get<bool>("isOperationInProgress")));
     }
 
-    // Local auth mode, the given devices added on the module, then the device list read.
-    static void ListDevices(Screen2108 s, params string[] esns)
+    // Local auth mode on 2108 (2210 has none), the given devices added on the module, then the device list read.
+    static void ListDevices(string model, Screen2108 s, params string[] esns)
     {
-        ReadAuthMode(s);
-        foreach (var esn in esns) s.Send($"AT+DEV=0,{esn},0,24");
+        if (model == "2108") ReadAuthMode(s);
+        foreach (var esn in esns) s.Send($"AT+DEV=0,{esn},0" + (model == "2108" ? ",24" : ""));
         s.Click("uiSymbolButton2");
         Assert.Equal(esns, s.Listed);
     }
 
-    [Fact]
-    public void Port_list_shows_the_ports_and_is_read_again_on_drop_down() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Port_list_shows_the_ports_and_is_read_again_on_drop_down(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108", open: false))
+        using (var s = new Screen2108(model, open: false))
         {
             var ports = s.Get<ComboBox>("uiComboBox1");
             Assert.Contains(s.Line.PortName, ports.Items.Cast<string>());
             string plugged;
-            using (var other = new ModuleLine("2108"))
+            using (var other = new ModuleLine(model))
             {
                 Screen2108.DropDown(ports);
                 Assert.Contains(plugged = other.PortName, ports.Items.Cast<string>());
@@ -45,17 +46,17 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Switching_on_sends_MQTT_local_and_shows_EUI_version_and_cell_id_and_off_resets_them() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Switching_on_shows_EUI_version_and_cell_id_and_off_resets_them(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108", open: false))
+        using (var s = new Screen2108(model, open: false))
         {
             Assert.False(s.Get<Control>("uiButton1").Enabled);
             s.Open();
             Assert.True(s.PortOpen);
-            Assert.True(s.Answered("AT+MQTT=0,0", "OK"));
+            if (model == "2108") Assert.True(s.Answered("AT+MQTT=0,0", "OK"));     // the gateway set to MQTT local
             Assert.Equal("串口已打开", s["uiLabel1"]);
-            Assert.Equal("A840410000002108", s["uiLabel6"].Trim());
+            Assert.Equal("A84041000000" + model, s["uiLabel6"].Trim());
             Assert.Equal("Version：2.0.0", s["uiLabel5"].Trim());
             Assert.Equal("0001", s["uiLabel12"].Trim());
 
@@ -111,10 +112,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Read_config_shows_frequency_rates_power_and_time() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Read_config_shows_frequency_rates_power_and_time(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             foreach (var set in new[] { "AT+FREQ=7", "AT+SYMBOL=01,03", "AT+PWR=20", "AT+TIME=2025-06-01 08:30:00" })
                 s.Send(set);
@@ -128,10 +129,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Set_frequency_sends_the_channel_and_reports_success() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Set_frequency_sends_the_channel_and_reports_success(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Select("uiComboBox6", 10);
             s.Click("uiButton17");
@@ -142,10 +143,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Set_power_sends_the_dBm_and_reports_success() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Set_power_sends_the_dBm_and_reports_success(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Select("uiComboBox8", 20);
             s.Click("uiButton7");
@@ -156,10 +157,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Set_rates_sends_downlink_and_uplink_codes_and_reports_success() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Set_rates_sends_downlink_and_uplink_codes_and_reports_success(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Select("uiComboBox7", 3);
             s.Select("uiComboBox4", 4);
@@ -170,10 +171,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Factory_reset_resets_the_module_and_closes_the_port() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Factory_reset_resets_the_module_and_closes_the_port(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Click("uiButton18");
             Assert.True(s.Answered("AT+DEF", "OK"));
@@ -184,10 +185,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Raw_send_sends_the_text_and_refuses_an_empty_one() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Raw_send_sends_the_text_and_refuses_an_empty_one(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Send("");
             Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("发送内容为空", "无法发送"))));
@@ -196,31 +197,36 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Clear_empties_the_log() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Clear_empties_the_log(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            Assert.NotEmpty(s.Log);
+            if (model == "2108") Assert.NotEmpty(s.Log);
+            else
+            {
+                s.Send("AT+CELLID?");
+                Assert.True(s.Logged("←0001"));
+            }
             s.Click("uiButton9");
             Assert.Empty(s.Log);
         }
     });
 
-    [Fact]
-    public void Reboot_sends_the_command() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Reboot_sends_the_command(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Click("uiButton12");
             Assert.True(s.Answered("AT+REBOOT", "OK"));
         }
     });
 
-    [Fact]
-    public void Channel_query_auto_channel_toggle_and_channel_switch() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Channel_query_auto_channel_toggle_and_channel_switch(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Click("uiButton10");
             Assert.True(s.Answered("AT+CHANNEL?", "CHANNEL:0,0"));
@@ -237,20 +243,20 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Gateway_config_query_shows_the_reply() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Gateway_config_query_shows_the_reply(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Click("uiButton14");
             Assert.True(s.Answered("AT+GWCONFIG?", "UL:470.30MHz"));
         }
     });
 
-    [Fact]
-    public void Set_time_sends_the_time_box() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Set_time_sends_the_time_box(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s["uiTextBox4"] = "2025-06-01 08:30:00";
             s.Click("uiButton16");
@@ -278,45 +284,48 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Device_list_shows_the_ESNs_or_none() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Device_list_shows_the_ESNs_or_none(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            ReadAuthMode(s);
+            if (model == "2108") ReadAuthMode(s);
             s.Click("uiSymbolButton2");
             Assert.Equal(new[] { "当前无设备" }, s.Listed);
-            s.Send("AT+DEV=0,ESN01,0,24");
-            s.Send("AT+DEV=0,ESN02,2,12");
+            var (one, two) = model == "2108" ? ("ESN01,0,24", "ESN02,2,12") : ("ESN01,0", "ESN02,2");
+            s.Send("AT+DEV=0," + one);
+            s.Send("AT+DEV=0," + two);
             s.Click("uiSymbolButton2");
-            Assert.True(s.Answered("AT+DEV?", "ESN01,0,24"));
+            Assert.True(s.Answered("AT+DEV?", one));
             Assert.Equal(new[] { "ESN01", "ESN02" }, s.Listed);
         }
     });
 
-    [Fact]
-    public void Picking_a_device_puts_its_ESN_in_the_box() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Picking_a_device_puts_its_ESN_in_the_box(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            ListDevices(s, "ESN01", "ESN02");
+            ListDevices(model, s, "ESN01", "ESN02");
             s.Get<ListBox>("uiListBox1").SelectedIndex = 1;
             Assert.Equal("ESN02", s["uiTextBox11"]);
         }
     });
 
-    [Fact]
-    public void Add_in_local_mode_and_allow_in_user_mode() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Add_sends_the_ESN_and_power_type_and_lists_the_device_and_allows_in_user_mode(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            ReadAuthMode(s);
+            if (model == "2108") ReadAuthMode(s);
             s["uiTextBox11"] = "ESN05";
-            s.Select("uiComboBox5", 2);
-            s.Select("uiComboBox9", 12);
+            var (power, sent) = model == "2108" ? (2, "→AT+DEV=0,ESN05,3,12") : (1, "→AT+DEV=0,ESN05,2");
+            s.Select("uiComboBox5", power);
+            if (model == "2108") s.Select("uiComboBox9", 12);
             s.Click("uiButton19");
-            Assert.True(s.Logged("→AT+DEV=0,ESN05,3,12"));
+            Assert.True(s.Logged(sent));
             Assert.Equal(new[] { "ESN05" }, s.Listed);
+            if (model == "2210") return;                        // user auth mode is 2108's
             s.Get<UISwitch>("uiSwitch3").Active = true;
             s["uiTextBox11"] = "ESN06";
             s.Click("uiButton19");
@@ -325,16 +334,17 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Delete_in_local_mode_and_reject_in_user_mode() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Delete_removes_the_device_and_rejects_in_user_mode(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            ListDevices(s, "ESN01", "ESN02");
+            ListDevices(model, s, "ESN01", "ESN02");
             s.Get<ListBox>("uiListBox1").SelectedIndex = 0;
             s.Click("uiButton20");
             Assert.True(s.Logged("→AT+DEV=1,ESN01"));
             Assert.Equal(new[] { "ESN02" }, s.Listed);
+            if (model == "2210") return;                        // user auth mode is 2108's
             s.Get<UISwitch>("uiSwitch3").Active = true;
             s.Get<ListBox>("uiListBox1").SelectedIndex = 0;
             s.Click("uiButton20");
@@ -343,12 +353,12 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void AT_command_and_data_go_to_the_node_of_the_ESN() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void AT_command_and_data_go_to_the_node_of_the_ESN(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            ReadAuthMode(s);
+            if (model == "2108") ReadAuthMode(s);
             s["uiTextBox11"] = "ESN01";
             s["uiTextBox8"] = "AT+VER?";
             s.Click("uiButton13");
@@ -359,12 +369,12 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Device_commands_send_nothing_without_an_ESN() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Device_commands_send_nothing_without_an_ESN(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
-            ReadAuthMode(s);
+            if (model == "2108") ReadAuthMode(s);
             s["uiTextBox8"] = "AT+VER?";
             s["uiTextBox9"] = "0A1B2C";
             foreach (var button in new[] { "uiButton19", "uiButton20", "uiButton13", "uiButton21" }) s.Click(button);
@@ -390,20 +400,20 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Receive_monitor_logs_unsolicited_data() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Receive_monitor_logs_unsolicited_data(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Line.Inject("+NNMI:4,01020304");
             Assert.True(s.Logged("←+NNMI:4,01020304"));
         }
     });
 
-    [Fact]
-    public void Upgrade_panel_shows_the_version_and_locks_the_commands_until_closed() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Upgrade_panel_shows_the_version_and_locks_the_commands_until_closed(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             var panel = s.Get<Control>("uiPanel1");
             Assert.False(panel.Visible);
@@ -417,10 +427,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Upgrade_needs_a_file_then_sends_it_with_progress_and_can_be_cancelled() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Upgrade_needs_a_file_then_sends_it_with_progress_and_can_be_cancelled(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             var bar = s.Get<UIProcessBar>("uiProcessBar1");
             s.Click("uiButton4");
@@ -445,10 +455,10 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Upgrade_fails_when_the_module_refuses_a_frame() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Upgrade_fails_when_the_module_refuses_a_frame(string model) => Ui.Run(() =>
     {
-        using (var s = new Screen2108("2108"))
+        using (var s = new Screen2108(model))
         {
             s.Click("uiButton4");
             s.ChooseFirmware(3, firstType: 0x07);              // a record type the module does not take
@@ -459,15 +469,15 @@ public class Form2108Tests
         }
     });
 
-    [Fact]
-    public void Opened_from_the_start_screen_and_closed_it_ends_the_program() => Ui.Run(() =>
+    [Theory, InlineData("2108"), InlineData("2210")]
+    public void Opened_from_the_start_screen_and_closed_it_ends_the_program(string model) => Ui.Run(() =>
     {
         var start = new mainform();
-        using (var s = new Screen2108("2108", show: () =>
+        using (var s = new Screen2108(model, show: () =>
         {
             start.Show();
-            start.Controls.Find("uiButton3", true).OfType<Button>().Single().PerformClick();
-            return Application.OpenForms.OfType<Form2108>().Single();
+            start.Controls.Find(model == "2108" ? "uiButton3" : "uiButton4", true).OfType<Button>().Single().PerformClick();
+            return Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "Form" + model);
         }))
         {
             Assert.False(start.Visible);

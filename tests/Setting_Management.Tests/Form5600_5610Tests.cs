@@ -4,20 +4,16 @@ using System.IO;
 using System.IO.Compression;
 using System.IO.Ports;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Setting_Management;
 using Sunny.UI;
 using Xunit;
+using static Ui;
 
 // The TP5600/TP5610 screen over the module stand-in: tab 1 talks to the gateway, tab 2 to the node.
 public class Form5600_5610Tests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-    static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
-
     /// <summary>The screen shown on its own, with a module line per model and the message boxes answered.</summary>
     sealed class Screen : IDisposable
     {

@@ -8,13 +8,11 @@ using System.Windows.Forms;
 using Setting_Management;
 using Sunny.UI;
 using Xunit;
+using static Ui;
 
 // The TP5601 screen through its controls, with the module stand-in playing a 5601 on its serial line.
 public class Form5601Tests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-    static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
     static string Text(Form f, string control) => Get<Control>(f, control).Text;
     static bool Enabled(Form f, string control) => Get<Control>(f, control).Enabled;
     static string Log(Form f) => Text(f, "uiRichTextBox1");

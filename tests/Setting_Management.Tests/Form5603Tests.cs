@@ -3,21 +3,17 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Setting_Management;
 using Sunny.UI;
 using Xunit;
+using static Ui;
 
 // The TP5603 screen's jobs, through Form5603 on the module stand-in's line, as the user works it.
 public class Form5603Tests
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-    static T Get<T>(object form, string field) => (T)form.GetType().GetField(field, Any).GetValue(form);
-
     static string Text(Form form, string control) => Get<Control>(form, control).Text;
 
     // The log without its [HH:mm:ss] stamps and carriage returns.
@@ -64,7 +60,7 @@ public class Form5603Tests
     // The module stops answering: its stand-in ends, the line stays.
     static void Mute(ModuleLine line)
     {
-        var module = (Process)typeof(ModuleLine).GetField("module", Any).GetValue(line);
+        var module = Get<Process>(line, "module");
         module.Kill();
         module.WaitForExit();
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Setting_Management;
@@ -31,8 +30,7 @@ sealed class Screen2108 : IDisposable
         if (open) Open();
     }
 
-    public T Get<T>(string field) =>
-        (T)Form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+    public T Get<T>(string field) => Ui.Get<T>(Form, field);
 
     /// <summary>The Text of a control.</summary>
     public string this[string control]
@@ -79,7 +77,7 @@ sealed class Screen2108 : IDisposable
         Ui.Until(() => Regex.IsMatch(Log, "→" + Regex.Escape(command) + @"\s+\[[\d:]+\]←" + Regex.Escape(reply)));
 
     public static void DropDown(ComboBox combo) =>
-        typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+        typeof(ComboBox).GetMethod("OnDropDown", Ui.Any).Invoke(combo, new object[] { EventArgs.Empty });
 
     /// <summary>A firmware file of records [addr][len][type][payload], 526 bytes each (the form's packet size),
     /// the last one of type FE; set as the form's file chooser sets it.</summary>

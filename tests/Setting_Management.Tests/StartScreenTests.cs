@@ -1,18 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Setting_Management;
 using Xunit;
+using static Ui;
 
 // The start screen's jobs, through mainform as Program.Main starts it.
 public class StartScreenTests
 {
-    static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
     [Fact]
     public void Shows_the_version_with_the_first_8_hex_digits_of_the_exe_hash() => Ui.Run(() =>
     {
@@ -23,7 +20,7 @@ public class StartScreenTests
             string hash;
             using (var sha = SHA256.Create())
                 hash = BitConverter.ToString(sha.ComputeHash(File.ReadAllBytes(exe.Location))).Replace("-", "").ToLowerInvariant();
-            Assert.Equal("Version: " + exe.GetName().Version + "_" + hash.Substring(0, 8), Field<Label>(form, "uiLabel3").Text);
+            Assert.Equal("Version: " + exe.GetName().Version + "_" + hash.Substring(0, 8), Get<Label>(form, "uiLabel3").Text);
         }
     });
 
@@ -33,7 +30,7 @@ public class StartScreenTests
         using (var form = new mainform())
         {
             form.Show();
-            var language = Field<Sunny.UI.UISwitch>(form, "uiSwitch1");
+            var language = Get<Sunny.UI.UISwitch>(form, "uiSwitch1");
             Assert.Equal("升级", new LanguageManager().String("update"));
             language.Active = true;
             Assert.Equal("Upgrade", new LanguageManager().String("update"));
@@ -48,8 +45,8 @@ public class StartScreenTests
         using (var form = new mainform())
         {
             form.Show();
-            Field<PictureBox>(form, "uiImageButton5").GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Field<PictureBox>(form, "uiImageButton5"), new object[] { EventArgs.Empty });
+            Get<PictureBox>(form, "uiImageButton5").GetType().GetMethod("OnClick", Any)
+                .Invoke(Get<PictureBox>(form, "uiImageButton5"), new object[] { EventArgs.Empty });
             var picture = Application.OpenForms.OfType<hidepicture>().Single();
             Assert.True(picture.Visible);
             Assert.False(form.Visible);

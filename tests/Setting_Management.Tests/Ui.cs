@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -55,4 +56,9 @@ public static class Ui
 
     /// <summary>Pumps the UI thread's messages for ms milliseconds.</summary>
     public static void Pump(int ms) => Until(() => false, ms);
+
+    public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+    /// <summary>A field of o (of o's own type), public or not: a form's control, state or child form.</summary>
+    public static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
 }
