@@ -89,7 +89,9 @@ public class Form5601Tests
         timer.Dispose();
     }
 
-    static string Folder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+    /// <summary>One folder for the packages, kept: Mono's file dialog starts in the last folder used, and if
+    /// that is gone, in a desktop folder that a new machine lacks, where it opens no file.</summary>
+    static string Folder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "5601-packages")).FullName;
 
     [Fact]
     public void The_start_screen_opens_it_and_closing_it_ends_the_program() => Ui.Run(() =>
@@ -356,7 +358,7 @@ public class Form5601Tests
         }
         Click(form, "uiButton6");
         Assert.Equal(("升级包解析失败", "失败"), boxes.Shown.Last());
-        Directory.Delete(dir, true);
+        Array.ForEach(Directory.GetFiles(dir), File.Delete);
 
         Click(form, "uiSymbolButton1");
         Assert.False(Get<Control>(form, "uiPanel1").Visible);
@@ -392,7 +394,7 @@ public class Form5601Tests
         SwitchPort(form, true);
         Click(form, "uiButton10");
         Assert.Equal("当前MCU版本：1.0.1", Text(form, "uiLabel15").TrimEnd());
-        Directory.Delete(Path.GetDirectoryName(file), true);
+        File.Delete(file);
     });
 
     [Fact]
@@ -419,7 +421,7 @@ public class Form5601Tests
         Assert.Equal(100, Get<UIProcessBar>(form, "uiProcessBar1").Value);
         Assert.True(Enabled(form, "uiSymbolButton1"));
         Assert.True(Enabled(form, "uiButton6"));
-        Directory.Delete(Path.GetDirectoryName(file), true);
+        File.Delete(file);
     });
 
     [Fact]
@@ -439,6 +441,6 @@ public class Form5601Tests
         Assert.Equal("正在恢复版本", Text(form, "uiLabel16"));
         Assert.Equal(0, Get<UIProcessBar>(form, "uiProcessBar1").Value);
         Assert.NotEqual("升级中", Text(form, "uiButton6"));
-        Directory.Delete(Path.GetDirectoryName(file), true);
+        File.Delete(file);
     });
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -21,7 +22,10 @@ public static class Ui
         thread.Start();
     }
 
-    /// <summary>Runs body on the UI thread and waits for it (at most timeoutMs); its exception fails the test.</summary>
+    static SynchronizationContext context;
+
+    /// <summary>Runs body on the UI thread and waits for it (at most timeoutMs); its exception fails the test.
+    /// A body still running then is stuck in a dialog: the dialogs are closed, so that the next tests can run.</summary>
     public static void Run(Action body, int timeoutMs = 120000)
     {
         ExceptionDispatchInfo error = null;
@@ -31,13 +35,26 @@ public static class Ui
             try
             {
                 if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    SynchronizationContext.SetSynchronizationContext(context = new WindowsFormsSynchronizationContext());
                 body();
             }
             catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
             finally { done.Set(); }
         });
-        if (!done.Wait(timeoutMs)) throw new TimeoutException("the UI thread is still busy (a modal dialog left open?)");
+        if (!done.Wait(timeoutMs))
+        {
+            var dialogs = new ConcurrentQueue<string>();
+            context?.Post(_ =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    dialogs.Enqueue(form.GetType().Name + " " + form.Text);
+                    form.Close();
+                }
+            }, null);
+            done.Wait(10000);
+            throw new TimeoutException("the UI thread was still busy; dialogs closed: " + string.Join(", ", dialogs));
+        }
         error?.Throw();
     }
 
