@@ -89,8 +89,7 @@ public class Form5601Tests
         timer.Dispose();
     }
 
-    /// <summary>One folder for the packages, kept: Mono's file dialog starts in the last folder used, and if
-    /// that is gone, in a desktop folder that a new machine lacks, where it opens no file.</summary>
+    /// <summary>One folder for the packages, kept: Mono's file dialog starts in the last folder used.</summary>
     static string Folder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "5601-packages")).FullName;
 
     [Fact]

@@ -16,6 +16,9 @@ public static class Ui
 
     static Ui()
     {
+        // Mono's file dialog starts in the last folder used or, if that is gone, in the desktop folder; in a
+        // missing one it opens no file.
+        System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); })
         { IsBackground = true, Name = "UI" };
         thread.SetApartmentState(ApartmentState.STA);
