@@ -37,11 +37,11 @@ public class Form2108Tests
             string plugged;
             using (var other = new ModuleLine(model))
             {
-                Screen2108.DropDown(ports);
+                Ui.DropDown(ports);
                 Assert.Contains(plugged = other.PortName, ports.Items.Cast<string>());
                 Assert.Equal(0, ports.SelectedIndex);
             }
-            Screen2108.DropDown(ports);
+            Ui.DropDown(ports);
             Assert.DoesNotContain(plugged, ports.Items.Cast<string>());
         }
     });

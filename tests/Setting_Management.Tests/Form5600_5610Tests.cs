@@ -108,22 +108,6 @@ public class Form5600_5610Tests
         }
     }
 
-    // Answers the next file dialog with path, as the user picks a file.
-    static void PickFile(string path)
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-            if (dialog == null) return;
-            timer.Dispose();
-            var owner = Get<FileDialog>(dialog, "owner");
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
-            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(owner, new object[] { null, EventArgs.Empty });
-        };
-        timer.Start();
-    }
-
     static byte[] Bytes(int count) => Enumerable.Range(0, count).Select(i => (byte)(i * 7)).ToArray();
 
     // A module image: records [addr u32 LE][len u16 LE][type][payload], the last one of type 0xFE.
@@ -179,7 +163,7 @@ public class Form5600_5610Tests
             {
                 var c = s.Field<ComboBox>(combo);
                 Assert.DoesNotContain(line.PortName, c.Items.Cast<string>());
-                typeof(ComboBox).GetMethod("OnDropDown", Any).Invoke(c, new object[] { EventArgs.Empty });
+                DropDown(c);
                 Assert.Contains(line.PortName, c.Items.Cast<string>());
             }
     });
@@ -408,7 +392,7 @@ public class Form5600_5610Tests
             s.Click("uiButton23");
             Assert.Equal(("请先选择升级文件", "失败"), s.Boxes.Shown.Single());
             var zip = s.Zip(("readme.txt", Bytes(10)), ("1.0.0_1.0.1_TP5600.bin", Bytes(10)));
-            PickFile(zip);
+            AnswerFileDialog(zip);
             s.Click("uiButton22");
             Assert.Equal((zip, "升级包解析失败"), (s["uiLabel12"], s["uiLabel15"]));
             s.Click("uiButton23");
@@ -428,7 +412,7 @@ public class Form5600_5610Tests
         {
             s.Open(0);
             s.Click("uiSymbolButton1");
-            PickFile(s.Zip(("V2.1.0_20240101_x_TP5610_full.bin", ModuleImage()), ("1.0.0_1.0.1_TP5610.bin", Bytes(1300))));
+            AnswerFileDialog(s.Zip(("V2.1.0_20240101_x_TP5610_full.bin", ModuleImage()), ("1.0.0_1.0.1_TP5610.bin", Bytes(1300))));
             s.Click("uiButton22");
             Assert.Equal("模组升级包、MCU升级包解析成功", s["uiLabel15"]);
 
@@ -602,7 +586,7 @@ public class Form5600_5610Tests
             s.Click("uiButton25");
             Assert.Equal("当前MCU版本：1.0.0", s["uiLabel14"].Trim());
             var zip = s.Zip(("1.0.0_1.0.1_TP5610.bin", Bytes(10)), ("1.0.0_1.0.1_TP5600.bin", Bytes(1300)));
-            PickFile(zip);
+            AnswerFileDialog(zip);
             s.Click("uiButton19");
             Assert.Equal("更新程序地址：" + zip, s["uiLabel10"]);
             Assert.Equal("[升级包信息]：升级TP5600设备MCU: 当前版本: 1.0.0;目标版本: 1.0.1", s["uiLabel16"]);
@@ -631,7 +615,7 @@ public class Form5600_5610Tests
             s.Click("uiSymbolButton2");
             s.Click("uiButton20");
             Assert.Equal(("请先选择升级文件", "失败"), s.Boxes.Shown.Single());
-            PickFile(s.Zip(("1.0.0_1.0.1_TP5610.bin", Bytes(10))));
+            AnswerFileDialog(s.Zip(("1.0.0_1.0.1_TP5610.bin", Bytes(10))));
             s.Click("uiButton19");
             Assert.Equal("无法解析升级文件", s["uiLabel16"]);
 
@@ -650,7 +634,7 @@ public class Form5600_5610Tests
                     }
                 };
                 answer.Start();
-                PickFile(s.Zip(("1.0.0_1.0.1_TP5600.bin", Bytes(1300))));
+                AnswerFileDialog(s.Zip(("1.0.0_1.0.1_TP5600.bin", Bytes(1300))));
                 s.Click("uiButton19");
                 Silence(s.Lines[0]);
                 s.Click("uiButton20");

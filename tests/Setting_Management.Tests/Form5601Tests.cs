@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Setting_Management;
 using Sunny.UI;
@@ -36,8 +35,7 @@ public class Form5601Tests
     }
 
     /// <summary>Opens the port list, which lists the ports anew.</summary>
-    static void DropDown(Form f) =>
-        typeof(ComboBox).GetMethod("OnDropDown", Any).Invoke(Get<UIComboBox>(f, "uiComboBox1"), new object[] { EventArgs.Empty });
+    static void DropDown(Form f) => Ui.DropDown(Get<UIComboBox>(f, "uiComboBox1"));
 
     static void ChoosePort(Form f, string port)
     {
@@ -70,23 +68,11 @@ public class Form5601Tests
         Application.DoEvents();
     }
 
-    /// <summary>Clicks 选择文件 and answers Mono's open-file dialog as the user does: types the path, presses Open.</summary>
+    /// <summary>Clicks 选择文件 and answers the open-file dialog with path.</summary>
     static void ChooseFile(Form f, string path)
     {
-        var dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var open = Application.OpenForms.Cast<Form>().FirstOrDefault(dialogForm.IsInstanceOfType);
-            if (open == null) return;
-            timer.Stop();
-            var dialog = dialogForm.GetField("owner", Any).GetValue(open);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-        };
-        timer.Start();
+        AnswerFileDialog(path);
         Get<Button>(f, "uiButton8").PerformClick();
-        timer.Dispose();
     }
 
     /// <summary>One folder for the packages, kept: Mono's file dialog starts in the last folder used.</summary>

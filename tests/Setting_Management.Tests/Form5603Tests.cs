@@ -132,7 +132,7 @@ public class Form5603Tests
             using (var line = new ModuleLine("5603"))
             {
                 Assert.DoesNotContain(line.PortName, ports.Items.Cast<string>());
-                typeof(ComboBox).GetMethod("OnDropDown", Any).Invoke(ports, new object[] { EventArgs.Empty });
+                DropDown(ports);
                 Assert.Contains(line.PortName, ports.Items.Cast<string>());
                 ports.SelectedIndex = ports.Items.IndexOf(line.PortName);
 

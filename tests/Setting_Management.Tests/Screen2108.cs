@@ -76,9 +76,6 @@ sealed class Screen2108 : IDisposable
     public bool Answered(string command, string reply) =>
         Ui.Until(() => Regex.IsMatch(Log, "→" + Regex.Escape(command) + @"\s+\[[\d:]+\]←" + Regex.Escape(reply)));
 
-    public static void DropDown(ComboBox combo) =>
-        typeof(ComboBox).GetMethod("OnDropDown", Ui.Any).Invoke(combo, new object[] { EventArgs.Empty });
-
     /// <summary>A firmware file of records [addr][len][type][payload], 526 bytes each (the form's packet size),
     /// the last one of type FE; set as the form's file chooser sets it.</summary>
     public void ChooseFirmware(int records, byte firstType = 0x00)

@@ -16,9 +16,6 @@ public static class Ui
 
     static Ui()
     {
-        // Mono's file dialog starts in the last folder used or, if that is gone, in the desktop folder; in a
-        // missing one it opens no file.
-        System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); })
         { IsBackground = true, Name = "UI" };
         thread.SetApartmentState(ApartmentState.STA);
@@ -76,6 +73,29 @@ public static class Ui
 
     /// <summary>Pumps the UI thread's messages for ms milliseconds.</summary>
     public static void Pump(int ms) => Until(() => false, ms);
+
+    /// <summary>Opens a combo's drop-down list as the user does (the screens read the ports anew then).</summary>
+    public static void DropDown(ComboBox combo) =>
+        typeof(ComboBox).GetMethod("OnDropDown", Any).Invoke(combo, new object[] { EventArgs.Empty });
+
+    /// <summary>Answers the next file dialog as the user does: types path and presses Open.</summary>
+    public static void AnswerFileDialog(string path)
+    {
+        // Mono's file dialog starts in the last folder used or, if that is gone, in the desktop folder; in a
+        // missing one it opens no file.
+        System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+            if (dialog == null) return;
+            timer.Dispose();
+            var owner = Get<FileDialog>(dialog, "owner");
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
+        };
+        timer.Start();
+    }
 
     public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
