@@ -796,6 +796,7 @@ public class SerialPortManager
                 {
                     string line = serialPort.ReadLine();
                     returnMessages.Add(line);
+                    OnDataReceived?.Invoke(line);
                     Console.WriteLine(line);
 
                     if (line.Contains("OK") || line.Contains("ERROR"))
@@ -832,6 +833,7 @@ public class SerialPortManager
                 {
                     string line = serialPort.ReadLine();
                     returnMessages.Add(line);
+                    OnDataReceived?.Invoke(line);
                     Console.WriteLine(line);
                 }
                 catch (Exception)

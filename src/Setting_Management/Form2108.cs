@@ -702,11 +702,11 @@ namespace Setting_Management
         //发送ul和dl的配置
         private void uiButton2_Click_1(object sender, EventArgs e)
         {
-            spManager.Monitoring(false);
             if (isOperationInProgress)
             {
                 return;
             }
+            spManager.Monitoring(false);
 
             isOperationInProgress = true; // 设置标志为true，表示操作正在进行
 

@@ -788,9 +788,9 @@ namespace Setting_Management
             mcuTp5600File = null;
             uiPanel2.Visible = true;
             SetControlsEnabled1(false);
-            findVersion2();
             this.uiLabel10.Text = "更新程序地址：";
             this.uiLabel14.Text = "当前MCU版本：";
+            findVersion2();
             this.uiLabel16.Text = string.Empty;
             uiButton19.Text = "选择";
             uiButton19.Enabled = true;

@@ -756,7 +756,6 @@ namespace Setting_Management
             // 设置标志以防止并发访问
             isOperationInProgress = true;
             uiButton14.Enabled = false;
-            spManager.Monitoring(false);
             string addr = uiTextBox4.Text;
             if (addr.Length > 0 && spManager.SeriesPortsIsOpen())
             {
@@ -774,13 +773,14 @@ namespace Setting_Management
                     });
                     return;
                 }
+                spManager.Monitoring(false);
                 string writeAddr = "AT +ADDR=" + addr;
                 spManager.Sendcommand(writeAddr);
                 AppendTextWithScrollingSD(writeAddr);
                 List<string> lines = spManager.Readlines();
                 AppendTextWithScrolling(lines);
+                spManager.Monitoring(true);
             }
-            spManager.Monitoring(true);
             uiButton14.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
@@ -1106,12 +1106,12 @@ namespace Setting_Management
         /// <param name="e"></param>
         private void uiButton2_Click_1(object sender, EventArgs e)
         {
-            spManager.Monitoring(false);//等待开启，否则容易无法接收返回值
             if (isOperationInProgress)
             {
                 // 如果操作正在进行中，则直接返回
                 return;
             }
+            spManager.Monitoring(false);//等待开启，否则容易无法接收返回值
 
             // 设置标志以防止并发访问
             isOperationInProgress = true;

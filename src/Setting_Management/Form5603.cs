@@ -791,7 +791,6 @@ namespace Setting_Management
             }
             isOperationInProgress = true;
             uiButton14.Enabled = false;
-            this.spManager.Monitoring(false);
             var addr = this.uiTextBox4.Text;
             
             // An empty address is ignored without a message.
@@ -816,14 +815,15 @@ namespace Setting_Management
                         Task.Delay(stopTime).GetAwaiter().OnCompleted(() => isOperationInProgress = false);
                         return ;
                     }
+                    this.spManager.Monitoring(false);
                     String cmd = "AT +ADDR=" + this.uiTextBox4.Text;
                     this.spManager.Sendcommand(cmd);
                     AppendTextWithScrollingSD(cmd);
                     List<string> returnvalue = spManager.Readlines();
                     AppendTextWithScrolling(returnvalue);
+                    this.spManager.Monitoring(true);
                 }
             }
-            this.spManager.Monitoring(true);
             uiButton14.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() => isOperationInProgress = false);
 
@@ -964,12 +964,12 @@ namespace Setting_Management
         }
         private void uiButton2_Click_1(object sender, EventArgs e)
         {
-            this.spManager.Monitoring(false);
             if (isOperationInProgress)
             {
                 
                 return;
             }
+            this.spManager.Monitoring(false);
             isOperationInProgress = true;
             uiButton2.Enabled = false;
 

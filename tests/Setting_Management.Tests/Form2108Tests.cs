@@ -172,6 +172,18 @@ public class Form2108Tests
     });
 
     [Theory, InlineData("2108"), InlineData("2210")]
+    public void A_dropped_second_Set_click_leaves_the_receive_monitor_on(string model) => Ui.Run(() =>
+    {
+        using (var s = new Screen2108(model))
+        {
+            s.Click("uiButton2");
+            s.Get<Button>("uiButton2").PerformClick();   // within the cooldown: dropped
+            s.Line.Inject("+NNMI:4,01020304");
+            Assert.True(s.Logged("←+NNMI:4,01020304"));
+        }
+    });
+
+    [Theory, InlineData("2108"), InlineData("2210")]
     public void Factory_reset_resets_the_module_and_closes_the_port(string model) => Ui.Run(() =>
     {
         using (var s = new Screen2108(model))

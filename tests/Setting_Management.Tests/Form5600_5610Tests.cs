@@ -203,6 +203,8 @@ public class Form5600_5610Tests
             Assert.True(Ui.Until(() => log.Text.Contains("1←+DATA:gateway")));
             Assert.Contains("1→AT+FREQ?", log.Text);
             Assert.Contains("1←DL:500.30MHz", log.Text);
+            s.Click("uiButton10");                         // its reply lines too
+            Assert.True(Ui.Until(() => log.Text.Contains("1←RS232: baud: 9600")));
 
             s.Open(1, 1);
             s.Lines[1].Inject("+DATA:node");
@@ -583,8 +585,7 @@ public class Form5600_5610Tests
             s.Open(1);
             s.Click("uiSymbolButton2");
             Assert.True(s.Field<Control>("uiPanel2").Visible);
-            s.Click("uiButton25");
-            Assert.Equal("当前MCU版本：1.0.0", s["uiLabel14"].Trim());
+            Assert.Equal("当前MCU版本：1.0.0", s["uiLabel14"].Trim());   // read on opening
             var zip = s.Zip(("1.0.0_1.0.1_TP5610.bin", Bytes(10)), ("1.0.0_1.0.1_TP5600.bin", Bytes(1300)));
             AnswerFileDialog(zip);
             s.Click("uiButton19");
@@ -601,6 +602,7 @@ public class Form5600_5610Tests
             s.Switch(1, true);
             Assert.False(s.Field<Control>("uiPanel2").Visible);
             s.Click("uiSymbolButton2");
+            s.Field<Control>("uiLabel14").Text = "";
             s.Click("uiButton25");
             Assert.Equal("当前MCU版本：1.0.1", s["uiLabel14"].Trim());
         }

@@ -196,6 +196,19 @@ public class Form5601Tests
     });
 
     [Fact]
+    public void A_dropped_second_click_or_a_refused_address_leaves_the_receive_monitor_on() => Screen((form, line, boxes) =>
+    {
+        Get<Button>(form, "uiButton2").PerformClick();
+        Click(form, "uiButton2");                                            // within the busy time: dropped
+        line.Inject("after the air rate");
+        Assert.True(Ui.Until(() => Log(form).Contains("←after the air rate")));
+        Type(form, "uiTextBox4", "65536");
+        Click(form, "uiButton14");
+        line.Inject("after the address");
+        Assert.True(Ui.Until(() => Log(form).Contains("←after the address")));
+    });
+
+    [Fact]
     public void Module_UARTs_are_set_then_read_back() => Screen((form, line, boxes) =>
     {
         Click(form, "uiButton5");

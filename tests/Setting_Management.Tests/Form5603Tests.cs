@@ -257,6 +257,25 @@ public class Form5603Tests
     });
 
     [Fact]
+    public void A_dropped_second_click_or_a_refused_address_leaves_the_receive_monitor_on() => Ui.Run(() =>
+    {
+        using (var line = new ModuleLine("5603"))
+        using (var boxes = new MessageBoxes())
+        using (var f = Connect(line))
+        using (new SerialDriver())
+        {
+            Click(f, "uiButton2");
+            Get<UIButton>(f, "uiButton2").PerformClick();   // within the busy time: dropped
+            line.Inject("+NNMI:1,41,-90");
+            Assert.True(Ui.Until(() => Log(f).Contains("←+NNMI:1,41,-90")));
+            Type(f, "uiTextBox4", "99999");
+            Click(f, "uiButton14");
+            line.Inject("+NNMI:2,42,-90");
+            Assert.True(Ui.Until(() => Log(f).Contains("←+NNMI:2,42,-90")));
+        }
+    });
+
+    [Fact]
     public void The_wired_UART_and_restore_defaults_change_the_module_and_drop_the_connection() => Ui.Run(() =>
     {
         using (var line = new ModuleLine("5603"))
