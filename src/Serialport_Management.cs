@@ -91,7 +91,7 @@ public class SerialPortManager5603
         string portName = serialSettings[0].ToString();
         baudRate = Convert.ToInt32(serialSettings[1]);
         int dataBits = Convert.ToInt32(serialSettings[2]);
-        StopBits parsedStopBits = (StopBits)Enum.Parse(typeof(StopBits), serialSettings[3].ToString());
+        StopBits parsedStopBits = (StopBits)Enum.Parse(typeof(StopBits), serialSettings[3] == "1.5" ? "OnePointFive" : serialSettings[3].ToString());
 
         // 解析校验位
         Parity parsedParity = (Parity)Enum.Parse(typeof(Parity), serialSettings[4].ToString());
@@ -258,13 +258,14 @@ public class SerialPortManager5603
 
             Stopwatch swTimeControl = new Stopwatch();
             swTimeControl.Start();
-            // ReadLine blocks until a full line arrives or the port's ReadTimeout expires, so the
-            // 4 s limit is only checked between lines. Reading stops at the first line containing
-            // OK or ERROR, and any read exception ends the loop with the lines gathered so far.
+            // Each ReadLine may wait only for what is left of the 4 s limit, so a partial line
+            // cannot block past it. Reading stops at the first line containing OK or ERROR, and
+            // any read exception (a timeout too) ends the loop with the lines gathered so far.
             while (serialPort.BytesToRead > 0 && swTimeControl.ElapsedMilliseconds < 4000)
             {
                 try
                 {
+                    serialPort.ReadTimeout = (int)Math.Max(1, 4000 - swTimeControl.ElapsedMilliseconds);
                     string line = serialPort.ReadLine();
                     returnMessages.Add(line);
                     Console.WriteLine(line);
@@ -396,9 +397,10 @@ public class SerialPortManager5603
         Stopwatch stopwatch = new Stopwatch();
         Stopwatch overtimeStopWatch = new Stopwatch();
         overtimeStopWatch.Start();
-        // A frame is complete after 50 ms with no new bytes. The quiet-gap timer first starts at
-        // Restart after the first read, so until then ElapsedMilliseconds stays 0 and the loop
-        // keeps polling.
+        stopwatch.Start();
+        // A frame is complete after 50 ms with no new bytes. The quiet-gap timer runs from entry
+        // and restarts after each read, so an event whose bytes another read already took ends
+        // after 50 ms and raises nothing.
         while (stopwatch.ElapsedMilliseconds < 50 || serialPort.BytesToRead > 0)
         {
 
@@ -415,6 +417,10 @@ public class SerialPortManager5603
             Thread.Sleep(5);
         }
         stopwatch.Stop();
+        if (allData.Count == 0)
+        {
+            return;
+        }
 
         // Encoding.Default is the system ANSI code page on .NET Framework.
         string receivedHex = Encoding.Default.GetString(allData.ToArray());

@@ -62,20 +62,22 @@ public class UpdataMCU
 
             // Packs the two x.y.z versions, the device type and five zero bits into
             // 2+4+5+2+4+5+5+5 = 32 bits, which become 4 bytes or 8 hex digits. Example: 1.2.3
-            // gives "01"+"0010"+"00011".
-            binaryString = Convert.ToString(int.Parse(match.Groups[1].Value), 2).PadLeft(2, '0')
-                            + Convert.ToString(int.Parse(match.Groups[2].Value), 2).PadLeft(4, '0')
-                            + Convert.ToString(int.Parse(match.Groups[3].Value), 2).PadLeft(5, '0')
-                            + Convert.ToString(int.Parse(match.Groups[4].Value), 2).PadLeft(2, '0')
-                            + Convert.ToString(int.Parse(match.Groups[5].Value), 2).PadLeft(4, '0')
-                            + Convert.ToString(int.Parse(match.Groups[6].Value), 2).PadLeft(5, '0')
+            // gives "01"+"0010"+"00011". Each version part keeps only the low bits of its width.
+            binaryString = Convert.ToString(int.Parse(match.Groups[1].Value) & 0x3, 2).PadLeft(2, '0')
+                            + Convert.ToString(int.Parse(match.Groups[2].Value) & 0xF, 2).PadLeft(4, '0')
+                            + Convert.ToString(int.Parse(match.Groups[3].Value) & 0x1F, 2).PadLeft(5, '0')
+                            + Convert.ToString(int.Parse(match.Groups[4].Value) & 0x3, 2).PadLeft(2, '0')
+                            + Convert.ToString(int.Parse(match.Groups[5].Value) & 0xF, 2).PadLeft(4, '0')
+                            + Convert.ToString(int.Parse(match.Groups[6].Value) & 0x1F, 2).PadLeft(5, '0')
                             + Convert.ToString(int.Parse(devtypebin), 2).PadLeft(5, '0')  // 设备类型
                             + "00000";
 
             // Header layout: "90" (from binary 10010000), the length, 0200 and the packet count as
-            // hex, then 32 lowercase MD5 digits and 8 mode digits.
+            // four hex digits each, then 32 lowercase MD5 digits and 8 mode digits. The length
+            // field holds the low 16 bits of the size, so an image of 64 KB or more keeps the
+            // header's layout.
             String imageDataInfo = Convert.ToInt32(rxframe, 2).ToString("X") // 数据帧定义
-                                    + fileLen.ToString("X4").PadLeft(4, '0')   // 数据长度
+                                    + ((ushort)fileLen).ToString("X4").PadLeft(4, '0')   // 数据长度
                                     + lenperPacket.ToString("X4").PadLeft(4, '0')    // 每个数据包长度
                                     + numPacket.ToString("X4").PadLeft(4, '0')       // 数据包数目
                                     + md5                       // MD5
@@ -132,7 +134,7 @@ public class UpdataMCU
 
                 // Each packet is a 4-digit sequence number, the fixed "0200" and the chunk as
                 // lowercase hex. The final chunk may hold fewer than 512 bytes.
-                string seq = ((Byte)numberseq).ToString("X4");
+                string seq = ((ushort)numberseq).ToString("X4");
                 result.Add(seq + "0200" + res.ToString());
 
                 Console.WriteLine(seq + "0200" + res.ToString());

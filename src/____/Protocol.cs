@@ -168,7 +168,7 @@ namespace 配置工具
             m_lsData.Clear();
             for (int i = 0; i < m_usDataLen; i++)
             {
-                m_lsData.Add(lsRetFrame[4 + i]);
+                m_lsData.Add(lsRetFrame[5 + i]);
             }
 
             int nValidLen = 0;
@@ -177,11 +177,11 @@ namespace 配置工具
             if (lsRetFrame[lsRetFrame.Count - 1] != 0x0D || lsRetFrame[lsRetFrame.Count - 2] != 0x0A)
             {
                 bool bFind = false;
-                for (int i = 0; i < lsRetFrame.Count; i++)
+                for (int i = 1; i < lsRetFrame.Count; i++)
                 {
                     if (lsRetFrame[i] == 0x0D && lsRetFrame[i - 1] == 0x0A)
                     {
-                        nValidLen = i - 2;//最后两字节0x0D 0x0A不参与CRC校验
+                        nValidLen = i + 1;//最后两字节0x0D 0x0A不参与CRC校验
                         bFind = true;
                         break;
                     }

@@ -218,8 +218,10 @@ namespace 配置工具
             Stopwatch sw = new Stopwatch();
             Stopwatch swTotalTime = new Stopwatch();
             swTotalTime.Start();
+            sw.Start();
             // Keeps collecting until 50 ms pass after the last received byte, so one event
-            // delivers a whole burst rather than fragments.
+            // delivers a whole burst rather than fragments. With nothing to read it ends after
+            // 50 ms.
             while (sw.ElapsedMilliseconds < 50 || serialPort.BytesToRead > 0)
             {
                 if (serialPort.BytesToRead > 0)

@@ -82,7 +82,7 @@ namespace 配置工具
             LastError = null;
             baudRate = Convert.ToInt32(serialSettings[1]);
             int dataBits = Convert.ToInt32(serialSettings[2]);
-            StopBits stopBits = (StopBits)Enum.Parse(typeof(StopBits), serialSettings[3]);
+            StopBits stopBits = (StopBits)Enum.Parse(typeof(StopBits), serialSettings[3] == "1.5" ? "OnePointFive" : serialSettings[3]);
             Parity parity = (Parity)Enum.Parse(typeof(Parity), serialSettings[4]);
             serialPort = new SerialPort(portName, baudRate, parity, dataBits, stopBits)
             {
@@ -318,8 +318,8 @@ namespace 配置工具
             }
         }
         /// <summary>
-        /// Collects until 50 ms pass after the last received byte, then raises DataReceivedEvent
-        /// with the ANSI-decoded text.
+        /// Collects until 50 ms pass after the last received byte (or after entry, when nothing
+        /// is waiting), then raises DataReceivedEvent with the ANSI-decoded text.
         /// </summary>
         private void DataReceivedHandler(object sender, SerialDataReceivedEventArgs e)
         {
@@ -327,6 +327,7 @@ namespace 配置工具
             Stopwatch sw = new Stopwatch();
             Stopwatch swTotalTime = new Stopwatch();
             swTotalTime.Start();
+            sw.Start();
 
             while (sw.ElapsedMilliseconds < 50 || serialPort.BytesToRead > 0)
             {

@@ -6,6 +6,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 using 配置工具;
 
@@ -48,7 +49,8 @@ public class SerialManagerTests
                     Assert.False(manager.SeriesPortsIsOpen());
                     boxes.Shown.Clear();
                     if (manager is SerialPortManager2108) continue;   // it has no FindPort
-                    manager.FindPort(Settings("/dev/ttyUSB-missing"));
+                    // 1.5 stop bits as the manager's own OpenPort takes them (SerialPortManager's takes enum names)
+                    manager.FindPort(Settings("/dev/ttyUSB-missing", stop: manager is SerialPortManager ? "One" : "1.5"));
                     Assert.StartsWith("打开串口时发生错误：", (string)manager.LastError);
                     Assert.False(manager.SeriesPortsIsOpen());
                     Assert.Empty(boxes.Shown);
@@ -195,6 +197,26 @@ public class SerialManagerTests
             Assert.Equal(received, joins);
             manager.ReleaseSerialPort();
         }
+    }
+
+    [Fact]
+    public void A_receive_event_whose_bytes_another_read_took_ends_and_raises_nothing()
+    {
+        var raise = typeof(SerialPort).GetMethod("OnDataReceived", Ui.Any, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+        var chars = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), Ui.Any, null, new object[] { SerialData.Chars }, null);
+        using (var line = new ModuleLine("5603"))
+            foreach (dynamic manager in Managers().Skip(1))          // the three with a receive monitor
+            {
+                var frames = new ConcurrentQueue<string>();
+                if (manager is SerialPortManager5603) ((SerialPortManager5603)manager).DataReceivedEvent += frames.Enqueue;
+                manager.OpenPort(Settings(line.PortName));
+                manager.Monitoring(true);
+                SerialPort port = manager.serialPort;
+                var handler = Task.Run(() => raise.Invoke(port, new[] { chars }));   // nothing buffered
+                Assert.True(handler.Wait(1000));
+                Assert.Empty(frames);
+                manager.ReleaseSerialPort();
+            }
     }
 
     [Fact]

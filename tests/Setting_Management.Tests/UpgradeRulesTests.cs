@@ -34,6 +34,8 @@ public class UpgradeRulesTests
         var protocol = new Protocol();
         Assert.True(protocol.Parse_RetData(Ack(0xE3, 0x00, 0x01, 0x00, 0x06, 0x55)));
         Assert.Equal((0x00E3, 1, 6), (protocol.m_usCmdCode, protocol.m_usDataLen, protocol.m_ucRet_StateCode));
+        Assert.Equal(new byte[] { 0x55 }, protocol.m_lsData);                           // the data follows the status
+        Assert.True(protocol.Parse_RetData(Ack(0xE3, 0x00, 0x00, 0x00, 0x00).Concat(new byte[] { 0x55, 0x66 }).ToList()));   // bytes after the end marks
 
         var cases = new Dictionary<string, List<byte>>
         {
@@ -94,6 +96,12 @@ public class UpgradeRulesTests
         File.Copy(image, other);
         Assert.Null(mcu.DataInfoGet(other));
         Assert.Null(mcu.DataInfoGet(Path.Combine(dir, "1.0.0_1.0.1_TP5601_missing.bin")));
+
+        File.WriteAllBytes(image, new byte[257 * 512]);                    // 128.5 KB: 257 packets
+        var header = mcu.DataInfoGet(image);
+        Assert.Equal(54, header.Length);                                   // a four-digit length keeps the fields in place
+        Assert.Equal("0200" + "0101", header.Substring(6, 8));
+        Assert.StartsWith("01000200", mcu.ImageCut(image)[256]);           // sequence numbers go on past 255
         Directory.Delete(dir, true);
 
         var log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt");
