@@ -681,7 +681,7 @@ namespace Setting_Management
             {
                 uiLabel6.Text = "" + recvBuff[0];//读取设备ID
             }
-            String command = "AT +VER?";
+            String command = "AT+VER?";
             spManager.Sendcommand(command);
             List<string> recvBuff1 = spManager.Readlines();
             if (recvBuff1.Count > 0)
@@ -957,6 +957,7 @@ namespace Setting_Management
                 UpdatingEnable(true);
 
                 spManager.Monitoring(true);
+                UpdataCancel = false;
                 return; // 退出方法
             }
             uiButton6.Text = "升级";
@@ -1000,7 +1001,7 @@ namespace Setting_Management
 
                 // Sequence numbers start at 1 because index was incremented on the line above.
                 Boolean bRet = TxUpgradeData_And_RxAck(index, dataPackt.m_lsTotalPktData);
-                if (flag)
+                if (flag && bRet)
                 {
                     Console.WriteLine("最后一包升级完成");
                     return true;

@@ -625,7 +625,7 @@ namespace Setting_Management
             {
                 uiLabel6.Text = retuid[0];
             }
-            string getversendew = "AT +VER?";
+            string getversendew = "AT+VER?";
             spManager.Sendcommand(getversendew);
             List<string> ret1 = spManager.Readlines();
             if (ret1.Count > 0)
@@ -870,6 +870,7 @@ namespace Setting_Management
                 uiButton6.Text = "升级";
                 UpdatingEnable(true);
                 spManager.Monitoring(true);
+                UpdataCancel = false;
                 return;
             }
             uiButton6.Text = "升级";
@@ -877,7 +878,7 @@ namespace Setting_Management
             uiProcessBar1.Value = 0;
             spManager.Monitoring(true);
             MessageBox.Show("升级结束，请点按设备按钮退出ota模式", "升级失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            // The cancel flag is cleared only on the failure path. Without this, the next upgrade
+            // The cancel flag is cleared here, as on the success path. Without this, the next upgrade
             // would stop at its first packet.
             UpdataCancel = false;
         }
@@ -908,7 +909,7 @@ namespace Setting_Management
                 //[2]把数据帧发送出去, 并接收返回数据, 重试3次
                 bool sendRet = TxUpgradeData_And_RxAck(nSeq, dataPackt.m_lsTotalPktData);
 
-                if (bRet == true)
+                if (bRet == true && sendRet)
                 {
                     Console.WriteLine("最后一包升级完成");
                     return true;

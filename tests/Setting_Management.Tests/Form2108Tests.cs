@@ -464,6 +464,17 @@ public class Form2108Tests
             Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("升级结束，请点按设备按钮退出ota模式", "升级失败")), 20000));
             Assert.Equal(0, bar.Value);
             Assert.True(s.Get<Control>("uiPanel1").Visible);
+
+            s.ChooseFirmware(1);
+            int boxes = s.Boxes.Shown.Count;
+            s.Click("uiButton6");
+            System.Threading.Thread.Sleep(300);                 // its only, last frame acknowledged meanwhile,
+            s.Get<Button>("uiSymbolButton1").PerformClick();    // then cancel, before the screen shows the end
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Count > boxes, 20000));
+            s.ChooseFirmware(2);                                // the next upgrade is not cancelled by it
+            s.Click("uiButton6");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Count > boxes + 1, 20000));
+            Assert.Equal("升级成功", s.Boxes.Shown.Last().Caption);
         }
     });
 
@@ -478,6 +489,11 @@ public class Form2108Tests
             Assert.True(Ui.Until(() => s.Boxes.Shown.Contains(("升级结束，请点按设备按钮退出ota模式", "升级失败")), 20000));
             Assert.Equal(0, s.Get<UIProcessBar>("uiProcessBar1").Value);
             Assert.True(s.Get<Control>("uiButton6").Enabled);
+
+            s.ChooseFirmware(2, lastType: 0x07);               // only the last frame refused
+            s.Click("uiButton6");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Count == 2, 20000));
+            Assert.Equal(("升级结束，请点按设备按钮退出ota模式", "升级失败"), s.Boxes.Shown.Last());
         }
     });
 

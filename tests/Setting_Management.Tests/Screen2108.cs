@@ -77,14 +77,14 @@ sealed class Screen2108 : IDisposable
         Ui.Until(() => Regex.IsMatch(Log, "→" + Regex.Escape(command) + @"\s+\[[\d:]+\]←" + Regex.Escape(reply)));
 
     /// <summary>A firmware file of records [addr][len][type][payload], 526 bytes each (the form's packet size),
-    /// the last one of type FE; set as the form's file chooser sets it.</summary>
-    public void ChooseFirmware(int records, byte firstType = 0x00)
+    /// the last one of type lastType (FE: last record); set as the form's file chooser sets it.</summary>
+    public void ChooseFirmware(int records, byte firstType = 0x00, byte lastType = 0xFE)
     {
         var file = firmware = Path.Combine(Path.GetTempPath(), $"fw{Line.PortName.Substring(11)}.bin");
         var bytes = new List<byte>();
         for (int i = 0; i < records; i++)
         {
-            byte type = i == records - 1 ? (byte)0xFE : i == 0 ? firstType : (byte)0x01;
+            byte type = i == records - 1 ? lastType : i == 0 ? firstType : (byte)0x01;
             bytes.AddRange(BitConverter.GetBytes(0x08001000 + 519 * i));
             bytes.AddRange(BitConverter.GetBytes((ushort)519));
             bytes.Add(type);
