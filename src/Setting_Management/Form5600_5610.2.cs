@@ -31,6 +31,9 @@ namespace Setting_Management
             {
                     ((Control)uiButton11).Text = "配置";
             });
+            isOperationInProgress = false;
+                ((Control)uiButton11).Enabled = true;
+            return;
         }
 
         List<string> dl = new List<string>();
@@ -70,6 +73,10 @@ namespace Setting_Management
     }
         private void uiButton12_Click(object sender, EventArgs e)
     {
+        if (isOperationInProgress)
+        {
+            return;
+        }
             ((Control)uiButton12).Enabled = false;
         roundprocess(200);
             // Both port boxes are ticked so that uiButton11 sends an AT+UART line for each port.
@@ -196,9 +203,8 @@ namespace Setting_Management
             if (receivedFreqData != null && receivedSymbolData != null)
             {
 
-                // Success is shown if either command returned OK, so one failed command can still
-                // show "配置成功".
-                if (receivedFreqData.Contains("OK") || receivedSymbolData.Contains("OK"))
+                // Success is shown only if both commands returned OK.
+                if (receivedFreqData.Contains("OK") && receivedSymbolData.Contains("OK"))
                 {
                         ((Control)uiButton9).Text = "配置成功";
                     ((Control)uiLabel1).Text = "配置成功";
@@ -759,6 +765,9 @@ namespace Setting_Management
                     ((Control)uiButton17).Text = "配置";
 
             });
+            isOperationInProgress = false;
+                ((Control)uiButton17).Enabled = true;
+            return;
         }
 
         List<string> dl = new List<string>();
@@ -957,7 +966,7 @@ namespace Setting_Management
         }
         isOperationInProgress = true;
             ((Control)uiButton3).Enabled = false;
-        string status = null;
+        string status = string.Empty;
         if (spManager2.SeriesPortsIsOpen())
         {
             spManager2.Sendcommand("AT+JOIN?");

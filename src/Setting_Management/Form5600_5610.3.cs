@@ -415,7 +415,7 @@ namespace Setting_Management
                 // iCount was already incremented on the line above, so the sequence number logged
                 // here is 1-based.
                 bool bTx_OK = TxUpgradeData_And_RxAck(iCount, dataPackt.m_lsTotalPktData);
-                if (bParse_OK)
+                if (bParse_OK && bTx_OK)
                 {
                     Console.WriteLine("最后一包升级完成");
                     return true;
@@ -731,7 +731,7 @@ namespace Setting_Management
             // version.
             List<string> buffer = this.spManager.Readlines();//MCU版本
             List<string> buffer2 = this.spManager.Readlines();//主程序版本
-            if (buffer.Count + buffer2.Count >= 4)
+            if (buffer.Count >= 2 && buffer2.Count >= 2)
             {
                 this.uiLabel11.Text = "当前MCU版本:" + buffer[0];
                 this.uiLabel13.Text = "当前通信版本:" + buffer2[0];
@@ -776,8 +776,10 @@ namespace Setting_Management
                 timer3.Stop();
                 this.uiLabel12.ForeColor = Color.Black;
                 this.uiLabel16.ForeColor = Color.Black;
-                this.uiLabel12.Text = "安装成功";
-                this.uiLabel16.Text = "安装成功";
+                // Only the install countdown ends in success, a rollback one in failure.
+                string done = this.uiLabel12.Text == "正在安装" ? "安装成功" : "升级失败";
+                this.uiLabel12.Text = done;
+                this.uiLabel16.Text = done;
                 // Both ports' pending lines are read once the countdown ends.
                 this.spManager.Readlines();
                 this.spManager2.Readlines();

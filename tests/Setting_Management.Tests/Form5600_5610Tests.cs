@@ -110,8 +110,8 @@ public class Form5600_5610Tests
 
     static byte[] Bytes(int count) => Enumerable.Range(0, count).Select(i => (byte)(i * 7)).ToArray();
 
-    // A module image: records [addr u32 LE][len u16 LE][type][payload], the last one of type 0xFE.
-    static byte[] ModuleImage() => new[] { (0u, 0x00, 16), (0x1000u, 0x01, 300), (0x1200u, 0xFE, 4) }
+    // A module image: records [addr u32 LE][len u16 LE][type][payload], the last one of type 0xFE (or `last`).
+    static byte[] ModuleImage(int last = 0xFE) => new[] { (0u, 0x00, 16), (0x1000u, 0x01, 300), (0x1200u, last, 4) }
         .SelectMany(r => BitConverter.GetBytes(r.Item1).Concat(BitConverter.GetBytes((ushort)r.Item3))
             .Concat(new[] { (byte)r.Item2 }).Concat(Bytes(r.Item3))).ToArray();
 
@@ -295,9 +295,8 @@ public class Form5600_5610Tests
             s.Open(0);
             s.Click("uiButton11");                          // no UART ticked
             Assert.Equal(("串口未选", "串口未选"), (s["uiButton11"], s["uiLabel1"]));
-            Assert.True(Ui.Until(() => !s.Field<UISwitch>("uiSwitch1").Active));
+            Assert.True(s.Field<UISwitch>("uiSwitch1").Active);   // nothing sent, the port stays open
 
-            s.Open(0);
             s.Field<CheckBox>("uiCheckBox1").Checked = true;
             s.Field<CheckBox>("uiCheckBox2").Checked = true;
             s.Select("uiComboBox5", "19200"); s.Select("uiComboBox7", "Even"); s.Select("uiComboBox6", "2");
@@ -379,9 +378,9 @@ public class Form5600_5610Tests
     });
 
     [Fact]
-    public void Tab1_upgrade_panel_queries_versions_and_refuses_a_missing_or_unmatched_package() => Ui.Run(() =>
+    public void Tab1_upgrade_panel_queries_versions_and_refuses_a_missing_or_unmatched_package_or_a_refused_last_frame() => Ui.Run(() =>
     {
-        using (var s = new Screen("gateway"))
+        using (var s = new Screen("gateway", "node"))
         {
             s.Open(0);
             s.Click("uiSymbolButton1");
@@ -401,9 +400,26 @@ public class Form5600_5610Tests
             Assert.Equal(("升级包解析失败", "失败"), s.Boxes.Shown.Last());
             Assert.Equal("升级", s["uiButton23"]);
 
+            // The module refuses the last record (an unknown type) on every try: a failure, then the rollback countdown.
+            AnswerFileDialog(s.Zip(("V2.1.0_20240101_x_TP5610_full.bin", ModuleImage(0x02))));
+            s.Click("uiButton22");
+            s.Click("uiButton23");
+            Assert.True(Ui.Until(() => s.Boxes.Shown.Count == 3, 20000));
+            Assert.Equal(("升级失败", "失败"), s.Boxes.Shown.Last());
+            Assert.True(Ui.Until(() => s["uiButton23"] == "升级" && s.Field<Control>("uiButton23").Enabled, 40000));
+            Assert.Equal("升级失败", s["uiLabel12"]);
+
             s.Click("uiSymbolLabel1");
             Assert.False(s.Field<Control>("uiPanel1").Visible);
             Assert.True(s.Field<Control>("uiSwitch1").Enabled && s.Field<Control>("uiButton8").Enabled);
+
+            // A node answers AT+VER? in one block: no versions shown, and the panel opens.
+            s.Switch(0, false);
+            s.Open(0, 1);
+            s.Field<Control>("uiLabel11").Text = "";
+            s.Click("uiSymbolButton1");
+            Assert.True(s.Field<Control>("uiPanel1").Visible);
+            Assert.Equal("", s["uiLabel11"]);
         }
     });
 
@@ -506,9 +522,8 @@ public class Form5600_5610Tests
             s.Open(1);
             s.Click("uiButton17");                          // no UART ticked
             Assert.Equal("串口未选", s["uiButton17"]);
-            Assert.True(Ui.Until(() => !s.Field<UISwitch>("uiSwitch3").Active));
+            Assert.True(s.Field<UISwitch>("uiSwitch3").Active);   // nothing sent, the port stays open
 
-            s.Open(1);
             s.Field<CheckBox>("uiCheckBox3").Checked = true;
             s.Field<CheckBox>("uiCheckBox4").Checked = true;
             s.Select("uiComboBox15", "19200"); s.Select("uiComboBox17", "Even"); s.Select("uiComboBox16", "2");
@@ -574,6 +589,12 @@ public class Form5600_5610Tests
             s.Open(1);
             s.Click("uiButton3");
             Assert.Equal("设备入网成功", s["uiLabel7"]);
+
+            s.F.spManager2.ClosePort();                     // the port is gone while the switch is still on
+            s.Field<Control>("uiLabel7").Text = "";
+            s.Click("uiButton3");
+            Assert.Equal("", s["uiLabel7"]);
+            Assert.True(s.Field<Control>("uiButton3").Enabled);
         }
     });
 
@@ -646,7 +667,7 @@ public class Form5600_5610Tests
                 Assert.True(Ui.Until(() => label.Text == "正在恢复版本"));
                 Assert.False(s.Field<Control>("uiSymbolLabel2").Enabled);
                 Assert.True(Ui.Until(() => s["uiButton20"] == "升级" && s.Field<Control>("uiButton20").Enabled, 40000));
-                Assert.Equal("安装成功", label.Text);
+                Assert.Equal("升级失败", label.Text);
             }
         }
     });
