@@ -28,6 +28,10 @@ namespace Setting_Management
         /// font step.
         /// </summary>
         private int originwiht = 0;//窗口原始大小
+        /// <summary>
+        /// The font step now applied to every control: 2, 0 or -2 points.
+        /// </summary>
+        private float fontShift = 0;
         private System.Windows.Forms.FormWindowState lastWindowState = System.Windows.Forms.FormWindowState.Normal;
         /// <summary>
         /// MODE_DIRECTIONAL and MODE_TRANSPARENT take 3 and 4 by implicit numbering. These numbers
@@ -129,6 +133,7 @@ namespace Setting_Management
 
             }
             PrintAllUIComboBoxNames(this);
+            fontShift = Math.Sign(this.Height - originwiht) * 2;
         }
 
         /// <summary>
@@ -137,15 +142,20 @@ namespace Setting_Management
         /// <param name="parent"></param>
         private void PrintAllUIComboBoxNames(Control parent)
         {
-            // This is a fixed step, not a proportion. On each SizeChanged, every control (nested
-            // ones included) gains 2 points when the form is taller than at start and loses 2
-            // otherwise, so a 9 pt font becomes 11 pt after one taller resize. The Font
-            // constructor throws once a size reaches 0 or below.
-            float ratio = this.Height > originwiht ? 2 : -2;
+            // This is a fixed step, not a proportion. Every control (nested ones included) is 2
+            // points larger than at start while the form is taller than at start, 2 points smaller
+            // while it is shorter, and as at start at the start height, so a 9 pt font is 11 pt
+            // after any taller resize. Only the change from fontShift is added.
+            float ratio = Math.Sign(this.Height - originwiht) * 2 - fontShift;
 
             foreach (Control control in parent.Controls)
             {
-
+                // Children first, while their parent's font is unchanged: a child that inherits
+                // its font takes the step once.
+                if (control.HasChildren)
+                {
+                    PrintAllUIComboBoxNames(control);
+                }
 
                 // 检查控件是否为任何UI控件类型
                 if (control is Control)
@@ -154,11 +164,6 @@ namespace Setting_Management
                     // 重新绘制控件以应用字体更改
                     control.Invalidate();
 
-                }
-
-                if (control.HasChildren)
-                {
-                    PrintAllUIComboBoxNames(control);
                 }
             }
         }
@@ -626,12 +631,16 @@ namespace Setting_Management
             {
                 // stauts is 3 only after a successful switch to directional mode. The frame is the
                 // target as four hex digits, then each character's code as two hex digits: address
-                // 10 with "AB" gives "000A4142". Int32.Parse throws on a non-numeric address.
-                // Characters above 0xFF and addresses above 0xFFFF give wider fields, because X2
-                // and X4 set only a minimum width.
-                if (stauts == 3 && !String.IsNullOrWhiteSpace(targetAddr))
+                // 10 with "AB" gives "000A4142". A target that is not a number from 0 to 65535 is
+                // refused with the same message as uiButton14_Click. Characters above 0xFF give
+                // wider fields, because X2 sets only a minimum width.
+                int num = 0;
+                if (stauts == 3 && !String.IsNullOrWhiteSpace(targetAddr) && (!int.TryParse(targetAddr, out num) || num > 65535 || num < 0))
                 {
-                    int num = Int32.Parse(targetAddr);
+                    MessageBox.Show(languageManager.String("send_tips_check"), languageManager.String("send_tips_addr_wrong"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (stauts == 3 && !String.IsNullOrWhiteSpace(targetAddr))
+                {
                     string targetHex = num.ToString("X4");
                     StringBuilder sb = new StringBuilder();
                     foreach (char c in inputString)
@@ -774,7 +783,7 @@ namespace Setting_Management
                     return;
                 }
                 spManager.Monitoring(false);
-                string writeAddr = "AT +ADDR=" + addr;
+                string writeAddr = "AT+ADDR=" + addr;
                 spManager.Sendcommand(writeAddr);
                 AppendTextWithScrollingSD(writeAddr);
                 List<string> lines = spManager.Readlines();
@@ -1067,7 +1076,8 @@ namespace Setting_Management
         {
             spManager.Monitoring(false);
             List<string> version = new List<string>();
-            // These fallback texts stay when the two reads return fewer than four lines in total.
+            // These fallback texts stay when the two reads return fewer than four lines in total,
+            // or the second read returns none.
             version.Add(languageManager.String("version_query_failed1"));
             version.Add(languageManager.String("version_query_failed2"));
             spManager.Sendcommand("AT+VER?");
@@ -1076,7 +1086,7 @@ namespace Setting_Management
             AppendTextWithScrolling(lines);
             List<string> lines2 = spManager.Readlines();
             AppendTextWithScrolling(lines2);
-            if (lines.Count + lines2.Count >= 4)
+            if (lines.Count + lines2.Count >= 4 && lines2.Count > 0)
             {
                 Console.WriteLine(languageManager.String("version_query1") + lines[0]);
                 Console.WriteLine(languageManager.String("version_query2") + lines2[0]);
@@ -1561,13 +1571,13 @@ namespace Setting_Management
             UpdataMCU updataMCU = new UpdataMCU();
 
             // The header frame, "E01B" plus the header from DataInfoGet, must be accepted before
-            // any data is sent. An empty reply, or one whose second byte is not 0x11, logs an
-            // error and returns with updataStaute still false, which the caller reports as a
-            // failed upgrade.
+            // any data is sent. A reply shorter than two bytes, or one whose second byte is not
+            // 0x11, logs an error and returns with updataStaute still false, which the caller
+            // reports as a failed upgrade.
             spManager.SendcommandUPMCU("E01B" + ImagePackageHeader);
             List<byte> returnDataHead = spManager.ReadBinaryDataMCU();
             updataMCU.ACKStaute(returnDataHead);
-            if (returnDataHead.Count < 1 || (returnDataHead.Count > 1 && returnDataHead[1] != 0x11))
+            if (returnDataHead.Count < 2 || returnDataHead[1] != 0x11)
             {
 
                 Console.WriteLine("更新错误");
@@ -1714,7 +1724,7 @@ namespace Setting_Management
                             Console.WriteLine("包信息：" + dataPackt.ImageDataPktInfo(nSeq++));
                             bool tx = TxUpgradeData_And_RxAck(nSeq, dataPackt.m_lsTotalPktData);
 
-                            if (lastFrame == true)
+                            if (lastFrame == true && tx == true)
                             {
                                 Console.WriteLine("最后一包升级完成");
                                 updataStaute = true;

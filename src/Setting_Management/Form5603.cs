@@ -32,6 +32,10 @@ namespace Setting_Management
         /// Form height at construction, used to choose the direction of the font shift.
         /// </summary>
         private int originwiht;
+        /// <summary>
+        /// The font step now applied to every control: 2, 0 or -2 points.
+        /// </summary>
+        private float fontShift;
 
         private FormWindowState lastWindowState;
         // 定义一个枚举类型
@@ -111,37 +115,30 @@ namespace Setting_Management
             }
             // Any other size change, including maximize, rescales the fonts.
             PrintAllUIComboBoxNames(this);
+            fontShift = Math.Sign(Height - originwiht) * 2f;
         }
 
         /// <summary>
-        /// Shifts every control's font by 2 points: down when the form is shorter than at
-        /// construction, up otherwise. The shift is applied to the current size, so each pass adds
-        /// or removes another 2 points.
+        /// Keeps every control's font 2 points from its size at construction: down while the form
+        /// is shorter than at construction, up while it is taller, none at that height. Only the
+        /// change from fontShift is applied, so repeated passes add nothing more.
         /// </summary>
         private void PrintAllUIComboBoxNames(Control parent)
         {
-            float change;
-            if (Height < originwiht)
-            {
-                change = -2f;
-            }
-            else
-            {
-                change = +2f;
-            }
+            float change = Math.Sign(Height - originwiht) * 2f - fontShift;
             foreach (Control control in parent.Controls)
             { 
+                // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 PrintAllUIComboBoxNames()
+                if (control.HasChildren)
+                {
+                    // Recurses first so controls inside the layout panels are resized too, while
+                    // their parent's font is unchanged: an inherited font takes the step once.
+                    PrintAllUIComboBoxNames(control);
+                }
                 if (control != null)
                 {
                     control.Font = new Font(control.Font.FontFamily, control.Font.Size+change);
                     control.Invalidate();
-                }
-
-                // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 PrintAllUIComboBoxNames()
-                if (control.HasChildren)
-                {
-                    // Recurses so controls inside the layout panels are resized too.
-                    PrintAllUIComboBoxNames(control);
                 }
             }
         }
@@ -449,7 +446,9 @@ namespace Setting_Management
                     "None"
                 };
                 // Each trial baud uses a new SerialPortManager5603 instance, which replaces
-                // spManager, so the form's two handlers are subscribed on it again.
+                // spManager (the old one's port is released), so the form's two handlers are
+                // subscribed on it again.
+                spManager.ReleaseSerialPort();
                 spManager = new SerialPortManager5603();
                 spManager.DataReceivedEvent += UpdateTextBox;
                 spManager.AddrNoiseTranslateEvent += UpdateAddrNosie;
@@ -816,7 +815,7 @@ namespace Setting_Management
                         return ;
                     }
                     this.spManager.Monitoring(false);
-                    String cmd = "AT +ADDR=" + this.uiTextBox4.Text;
+                    String cmd = "AT+ADDR=" + this.uiTextBox4.Text;
                     this.spManager.Sendcommand(cmd);
                     AppendTextWithScrollingSD(cmd);
                     List<string> returnvalue = spManager.Readlines();
@@ -863,8 +862,8 @@ namespace Setting_Management
                     uiTextBox2.Text = rssiValue + "dBm";
                 }
                 AppendTextWithScrolling(returnvalue);
-                this.spManager.Monitoring(true);
             }
+            this.spManager.Monitoring(true);
         }
         private void findFreq()
         {
@@ -1104,7 +1103,7 @@ namespace Setting_Management
                 }
                 else
                 {
-                    this.uiTextBox7.Text = nosie;
+                    this.uiTextBox7.Text = nosie + "dBm";
                 }
             }
             if (data !=null)
@@ -1429,7 +1428,7 @@ namespace Setting_Management
 
                 // 将升级数据打包成一包数据发送
                 bool bSendOk = TxUpgradeData_And_RxAck(nSeq, oImageDataPkt.m_lsTotalPktData);
-                if (bFinishFlag == true)
+                if (bFinishFlag == true && bSendOk)
                 {
                     Console.WriteLine("最后一包升级完成");
                     

@@ -45,9 +45,9 @@ public class Form5601Tests
 
     /// <summary>Runs body with a new Form5601 shown, the stand-in's port chosen and (if open) switched on,
     /// and the serial driver raising DataReceived; closes the screen afterwards.</summary>
-    static void Screen(Action<Form5601, ModuleLine, MessageBoxes> body, bool open = true) => Ui.Run(() =>
+    static void Screen(Action<Form5601, ModuleLine, MessageBoxes> body, bool open = true, string model = "5601") => Ui.Run(() =>
     {
-        using (var line = new ModuleLine("5601"))
+        using (var line = new ModuleLine(model))
         using (var boxes = new MessageBoxes())
         using (var form = new Form5601())
         using (new SerialDriver())
@@ -175,7 +175,7 @@ public class Form5601Tests
         Assert.Equal("设置成功", Text(form, "uiLabel1"));
         Type(form, "uiTextBox4", "300");
         Click(form, "uiButton14");
-        Assert.Contains("ADDR=300", Log(form));
+        Assert.Contains("→AT+ADDR=300", Log(form));
 
         Select(form, "uiComboBox6", 0);
         Select(form, "uiComboBox7", 0);
@@ -277,15 +277,18 @@ public class Form5601Tests
         Idle(form);
         Assert.Contains("→AT+EXIT=2", Log(form));
         Assert.True(Enabled(form, "uiTextBox1"));
-        Type(form, "uiTextBox1", "10");
+        Type(form, "uiTextBox1", "1x");
         Type(form, "uiTextBox5", "AB");
+        Click(form, "uiButton3");
+        Assert.Equal(("请输入0-65535的地址", "地址错误"), boxes.Shown.Last());
+        Type(form, "uiTextBox1", "10");
         Click(form, "uiButton3");
         Assert.Contains("→000A4142", Log(form));
 
         Select(form, "uiComboBox5", 0);                                      // back to config
         Idle(form);
         Assert.True(Enabled(form, "uiTableLayoutPanel7"));
-        Assert.Single(boxes.Shown);
+        Assert.Equal(2, boxes.Shown.Count);
         Click(form, "uiButton9");
         Assert.Equal("", Log(form));
     });
@@ -299,6 +302,28 @@ public class Form5601Tests
         Assert.False(Get<UISwitch>(form, "uiSwitch1").Active);
         Assert.False(Enabled(form, "uiButton1"));
     });
+
+    [Fact]
+    public void A_version_reply_without_a_second_block_shows_the_failure_texts() => Screen((form, line, boxes) =>
+    {
+        Click(form, "uiButton10");                                           // four lines and one OK: the second read is empty
+        Assert.Equal("MCU版本查询失败", Text(form, "uiLabel15"));
+        Assert.Equal("模组版本查询失败", Text(form, "uiLabel14"));
+    }, model: "node");
+
+    [Fact]
+    public void Resizing_keeps_fonts_two_points_from_their_start_size() => Screen((form, line, boxes) =>
+    {
+        var button = Get<Control>(form, "uiButton1");                        // three layout panels deep, font inherited
+        float size = button.Font.Size;
+        int height = form.Height;
+        for (int i = 1; i <= 3; i++) form.Height = height + 20 * i;         // a drag: a size event each step
+        Assert.Equal(size + 2, button.Font.Size);
+        form.Height = height;
+        Assert.Equal(size, button.Font.Size);
+        for (int i = 1; i <= 8; i++) form.Height = height - 20 * i;
+        Assert.Equal(size - 2, button.Font.Size);
+    }, open: false);
 
     [Fact]
     public void The_start_screens_switch_gives_English_texts() => Ui.Run(() =>
@@ -399,15 +424,27 @@ public class Form5601Tests
     public void Module_upgrade_sends_every_record_then_counts_down() => Screen((form, line, boxes) =>
     {
         var file = Path.Combine(Folder(), "V2.1.0_20240101_5601_TP5601_A.bin");
-        var image = new List<byte>();
-        foreach (var (type, length) in new[] { (0, 16) }.Concat(Enumerable.Repeat((1, 512), 20)).Concat(new[] { (0xFE, 0) }))
+        void Save(int last)
         {
-            image.AddRange(BitConverter.GetBytes(0x08000000 + image.Count));   // [addr u32][len u16][type][data], LE
-            image.AddRange(BitConverter.GetBytes((ushort)length));
-            image.Add((byte)type);
-            image.AddRange(Enumerable.Range(0, length).Select(i => (byte)i));
+            var image = new List<byte>();
+            foreach (var (type, length) in new[] { (0, 16) }.Concat(Enumerable.Repeat((1, 512), 20)).Concat(new[] { (last, 0) }))
+            {
+                image.AddRange(BitConverter.GetBytes(0x08000000 + image.Count));   // [addr u32][len u16][type][data], LE
+                image.AddRange(BitConverter.GetBytes((ushort)length));
+                image.Add((byte)type);
+                image.AddRange(Enumerable.Range(0, length).Select(i => (byte)i));
+            }
+            File.WriteAllBytes(file, image.ToArray());
         }
-        File.WriteAllBytes(file, image.ToArray());
+        Save(0x05);                                                          // a last record the device refuses
+        Upgrade(form, boxes, file);
+        Assert.Equal(("升级失败", "失败"), boxes.Shown.Single());
+        Get<Timer>(form, "timer1").Interval = 10;
+        Assert.True(Ui.Until(() => Text(form, "uiLabel16") == "请重新打开串口"));
+        Get<Timer>(form, "timer1").Interval = 1000;
+        boxes.Shown.Clear();
+
+        Save(0xFE);
         Assert.Contains(Upgrade(form, boxes, file), v => v > 0 && v < 100);
         Assert.StartsWith("升级用时：", boxes.Shown.Single().Text);
         Assert.Equal("成功", boxes.Shown.Single().Caption);

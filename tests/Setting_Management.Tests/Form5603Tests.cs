@@ -65,8 +65,8 @@ public class Form5603Tests
         module.WaitForExit();
     }
 
-    // A firmware image of records [addr u32 LE][len u16 LE][type][payload], the last of type FE, in a temp folder.
-    static string Image(int dataRecords)
+    // A firmware image of records [addr u32 LE][len u16 LE][type][payload], the last of type last, in a temp folder.
+    static string Image(int dataRecords, byte last = 0xFE)
     {
         var bytes = new List<byte>();
         void Record(byte type, int len)
@@ -78,7 +78,7 @@ public class Form5603Tests
         }
         Record(0x00, 16);
         for (int i = 0; i < dataRecords; i++) Record(0x01, 519);
-        Record(0xFE, 0);
+        Record(last, 0);
         var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bin");
         File.WriteAllBytes(path, bytes.ToArray());
         return path;
@@ -211,7 +211,7 @@ public class Form5603Tests
             Click(f, "uiButton7");
             Type(f, "uiTextBox4", "4321");
             Click(f, "uiButton14");
-            foreach (var sent in new[] { "AT+FREQ=123", "AT+SYMBOL=06", "AT+PWR=7", "AT +ADDR=4321" })
+            foreach (var sent in new[] { "AT+FREQ=123", "AT+SYMBOL=06", "AT+PWR=7", "AT+ADDR=4321" })
                 Assert.Contains("→: " + sent + "\n←: OK\n", Log(f));
 
             Choose(f, "uiComboBox6", 0);
@@ -391,11 +391,36 @@ public class Form5603Tests
             Assert.Equal(100, Get<UIProcessBar>(f, "uiProcessBar1").Value);
             Assert.Equal("升级", Text(f, "uiButton6"));
 
+            var refused = Image(0, last: 0x05);   // a last record the device refuses
+            ChooseFile(f, refused);
+            Click(f, "uiButton6");
+            Assert.True(Ui.Until(() => boxes.Shown.Count == 3, 20000));
+            Assert.Equal(("升级失败", "失败"), boxes.Shown[2]);
+            File.Delete(refused);
+
             Click(f, "uiSymbolButton1");
             Assert.False(Get<UIPanel>(f, "uiPanel1").Visible);
             Assert.True(Get<UIButton>(f, "uiButton1").Enabled);
         }
         File.Delete(image);
+    });
+
+    [Fact]
+    public void Resizing_keeps_fonts_two_points_from_their_start_size() => Ui.Run(() =>
+    {
+        using (var f = new Form5603())
+        {
+            f.Show();
+            var label = Get<Control>(f, "uiLabel1");   // in a layout panel, font inherited
+            float size = label.Font.Size;
+            int height = f.Height;
+            for (int i = 1; i <= 3; i++) f.Height = height + 20 * i;   // a drag: a size event each step
+            Assert.Equal(size + 2, label.Font.Size);
+            f.Height = height;
+            Assert.Equal(size, label.Font.Size);
+            for (int i = 1; i <= 8; i++) f.Height = height - 20 * i;
+            Assert.Equal(size - 2, label.Font.Size);
+        }
     });
 
     [Fact]
