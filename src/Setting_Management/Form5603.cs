@@ -949,13 +949,13 @@ namespace Setting_Management
             this.spManager.Monitoring(true);
         }
         /// <summary>
-        /// The first line after AT +VER? is shown as the version; the second is read and dropped.
+        /// The first line after AT+VER? is shown as the version; the second is read and dropped.
         /// </summary>
         private void findVersion()
         {
             this.spManager.Monitoring(false);
             this.spManager.Wait(10);
-            String cmd = "AT +VER?";
+            String cmd = "AT+VER?";
             this.spManager.Sendcommand(cmd);
             uiLabel18.Text ="Version：" + spManager.Readline();
             spManager.Readline();
@@ -1147,7 +1147,7 @@ namespace Setting_Management
         }
         /// <summary>
         /// Every mode starts with "+++" to enter command mode. Configuration and AT send stay
-        /// there; transparent and directional then leave with AT +EXIT=1 or AT +EXIT=2.
+        /// there; transparent and directional then leave with AT+EXIT=1 or AT+EXIT=2.
         /// </summary>
         private void ChangeMode(Mode mode)
         {
@@ -1191,7 +1191,7 @@ namespace Setting_Management
                 List<string> returnvalue = spManager.Readlines();
                 AppendTextWithScrolling(returnvalue);
               
-                string cmd = "AT +EXIT=1";
+                string cmd = "AT+EXIT=1";
                 spManager.Sendcommand(cmd);
                 AppendTextWithScrollingSD(cmd);
                 returnvalue = spManager.Readlines();
@@ -1222,7 +1222,7 @@ namespace Setting_Management
                 List<string> returnvalue = spManager.Readlines();
                 AppendTextWithScrolling(returnvalue);
          
-                string cmd = "AT +EXIT=2";
+                string cmd = "AT+EXIT=2";
                 spManager.Sendcommand(cmd);
                 AppendTextWithScrollingSD(cmd);
                 returnvalue = spManager.Readlines();

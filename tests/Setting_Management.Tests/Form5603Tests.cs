@@ -324,14 +324,14 @@ public class Form5603Tests
             Assert.EndsWith("→: AT+SEND=100,2,4869\n←: OK\n", Log(f));
 
             Choose(f, "uiComboBox5", 2);        // transparent: the bytes only
-            Assert.Contains("→: AT +EXIT=1\n", Log(f));
+            Assert.Contains("→: AT+EXIT=1\n", Log(f));
             Assert.False(Get<UIButton>(f, "uiButton1").Enabled);
             Assert.False(Get<UITextBox>(f, "uiTextBox1").Enabled);
             Click(f, "uiButton3");
             Assert.EndsWith("→: 4869\n", Log(f));
 
             Choose(f, "uiComboBox5", 3);        // directional: address and bytes
-            Assert.Contains("→: AT +EXIT=2\n", Log(f));
+            Assert.Contains("→: AT+EXIT=2\n", Log(f));
             Type(f, "uiTextBox1", "1000");
             Type(f, "uiTextBox5", "A");
             Click(f, "uiButton3");
