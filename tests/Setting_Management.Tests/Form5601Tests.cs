@@ -313,17 +313,8 @@ public class Form5601Tests
 
     [Fact]
     public void Resizing_keeps_fonts_two_points_from_their_start_size() => Screen((form, line, boxes) =>
-    {
-        var button = Get<Control>(form, "uiButton1");                        // three layout panels deep, font inherited
-        float size = button.Font.Size;
-        int height = form.Height;
-        for (int i = 1; i <= 3; i++) form.Height = height + 20 * i;         // a drag: a size event each step
-        Assert.Equal(size + 2, button.Font.Size);
-        form.Height = height;
-        Assert.Equal(size, button.Font.Size);
-        for (int i = 1; i <= 8; i++) form.Height = height - 20 * i;
-        Assert.Equal(size - 2, button.Font.Size);
-    }, open: false);
+        Ui.AssertFontStepsOnResize(form, Get<Control>(form, "uiButton1")),   // three layout panels deep, font inherited
+        open: false);
 
     [Fact]
     public void The_start_screens_switch_gives_English_texts() => Ui.Run(() =>

@@ -411,15 +411,7 @@ public class Form5603Tests
         using (var f = new Form5603())
         {
             f.Show();
-            var label = Get<Control>(f, "uiLabel1");   // in a layout panel, font inherited
-            float size = label.Font.Size;
-            int height = f.Height;
-            for (int i = 1; i <= 3; i++) f.Height = height + 20 * i;   // a drag: a size event each step
-            Assert.Equal(size + 2, label.Font.Size);
-            f.Height = height;
-            Assert.Equal(size, label.Font.Size);
-            for (int i = 1; i <= 8; i++) f.Height = height - 20 * i;
-            Assert.Equal(size - 2, label.Font.Size);
+            Ui.AssertFontStepsOnResize(f, Get<Control>(f, "uiLabel1"));   // in a layout panel, font inherited
         }
     });
 

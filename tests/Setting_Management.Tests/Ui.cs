@@ -97,6 +97,20 @@ public static class Ui
         timer.Start();
     }
 
+    /// <summary>Resizes form as a drag does (a size event each step): taller, back to the start height, then
+    /// shorter; control's font must stay 2 points above, at, then 2 points below its start size.</summary>
+    public static void AssertFontStepsOnResize(Form form, Control control)
+    {
+        float size = control.Font.Size;
+        int height = form.Height;
+        for (int i = 1; i <= 3; i++) form.Height = height + 20 * i;
+        Xunit.Assert.Equal(size + 2, control.Font.Size);
+        form.Height = height;
+        Xunit.Assert.Equal(size, control.Font.Size);
+        for (int i = 1; i <= 8; i++) form.Height = height - 20 * i;
+        Xunit.Assert.Equal(size - 2, control.Font.Size);
+    }
+
     public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
     /// <summary>A field of o (of o's own type), public or not: a form's control, state or child form.</summary>
