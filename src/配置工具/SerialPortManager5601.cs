@@ -325,8 +325,6 @@ namespace 配置工具
         {
             List<byte> buffer = new List<byte>();
             Stopwatch sw = new Stopwatch();
-            Stopwatch swTotalTime = new Stopwatch();
-            swTotalTime.Start();
             sw.Start();
 
             while (sw.ElapsedMilliseconds < 50 || serialPort.BytesToRead > 0)

@@ -216,8 +216,6 @@ namespace 配置工具
         {
             List<byte> buffer = new List<byte>();
             Stopwatch sw = new Stopwatch();
-            Stopwatch swTotalTime = new Stopwatch();
-            swTotalTime.Start();
             sw.Start();
             // Keeps collecting until 50 ms pass after the last received byte, so one event
             // delivers a whole burst rather than fragments. With nothing to read it ends after

@@ -246,7 +246,7 @@ namespace 配置工具
             uint i, j;
             for (i = 0; i < nLen; i++)
             {
-                crc ^= (UInt16)(((byte)lsData[(int)i]) << 8);
+                crc ^= (UInt16)(lsData[(int)i] << 8);
                 for (j = 0; j < 8; ++j)
                 {
                     if ((crc & 0x8000) > 0)
@@ -333,7 +333,7 @@ namespace 配置工具
             string strData = "";
             foreach (var item in frame)
             {
-                strData += ((byte)item).ToString("X2");
+                strData += item.ToString("X2");
             }
             return strData;
         }
