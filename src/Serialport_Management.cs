@@ -395,8 +395,6 @@ public class SerialPortManager5603
 
         List<byte> allData = new List<byte>();
         Stopwatch stopwatch = new Stopwatch();
-        Stopwatch overtimeStopWatch = new Stopwatch();
-        overtimeStopWatch.Start();
         stopwatch.Start();
         // A frame is complete after 50 ms with no new bytes. The quiet-gap timer runs from entry
         // and restarts after each read, so an event whose bytes another read already took ends

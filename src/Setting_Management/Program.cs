@@ -21,7 +21,6 @@ namespace Setting_Management
                 SetProcessDPIAware();
             }
             Application.EnableVisualStyles();
-            Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Subscribed before Run. It catches only exceptions raised on the UI thread.
             Application.ThreadException += Application_ThreadException;
