@@ -81,7 +81,7 @@ public class DataPackt
         //获取  地址
         m_dwAddr = (uint)lsImageData[0 + nIndex] | (uint)lsImageData[1 + nIndex] << 8 | (uint)lsImageData[2 + nIndex] << 16 | (uint)lsImageData[3 + nIndex] << 24;
         //获取  长度
-        m_usLen = (ushort)((ushort)lsImageData[4 + nIndex] | (ushort)lsImageData[5 + nIndex] << 8);
+        m_usLen = (ushort)(lsImageData[4 + nIndex] | lsImageData[5 + nIndex] << 8);
         //获取  类型
         m_ucType = lsImageData[6 + nIndex];
         for (int Cnt = 0; Cnt < 7; Cnt++)
@@ -97,7 +97,7 @@ public class DataPackt
         // unchanged.
         nIndex = nIndex + 7 + m_usLen;
         // true tells the caller to stop: either the packet was LastPkt, or the image is used up.
-        if ((m_ucType == 0XFE) || (nIndex >= lsImageData.Count))
+        if ((m_ucType == (byte)en_PktType.LastPkt) || (nIndex >= lsImageData.Count))
             return true;
         else
             return false;
@@ -115,16 +115,16 @@ public class DataPackt
         Infomation += "Type=0x" + m_ucType.ToString("X2");
         switch (m_ucType)
         {
-            case 0:
+            case (byte)en_PktType.Header:
                 Infomation += "(Header)";
                 break;
-            case 1:
+            case (byte)en_PktType.LoadData:
                 Infomation += "(Load Data)";
                 break;
-            case 0XFE:
+            case (byte)en_PktType.LastPkt:
                 Infomation += "(Last Pack)";
                 break;
-            case 0XFC:
+            case (byte)en_PktType.ImageMD5:
                 Infomation += "(Image MD5)";
                 break;
             default:
