@@ -282,7 +282,7 @@ namespace Setting_Management
             this.Style = Sunny.UI.UIStyle.Custom;
             this.TitleColor = Color.FromArgb(140, 140, 140);
             this.ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
-            this.Load += new System.EventHandler(this.Form4_Load);
+            this.Load += new System.EventHandler(this.mainform_Load);
             ((System.ComponentModel.ISupportInitialize)(this.uiImageButton6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiImageButton5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiImageButton4)).EndInit();

@@ -21,7 +21,7 @@ namespace Setting_Management
             languageManager = new LanguageManager();
         }
 
-        private void Form4_Load(object sender, EventArgs e)
+        private void mainform_Load(object sender, EventArgs e)
         {
             Version appVersion = Assembly.GetExecutingAssembly().GetName().Version;
 
@@ -42,18 +42,18 @@ namespace Setting_Management
 
         private void uiImageButton3_Click(object sender, EventArgs e)
         {
-            Form5600_5610 form4 = new Form5600_5610();
+            Form5600_5610 form = new Form5600_5610();
             // Hidden rather than closed, so this instance stays alive. Each click creates a new
             // settings form.
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiButton6_Click(object sender, EventArgs e)
         {
-            Form5600_5610 form4 = new Form5600_5610();
+            Form5600_5610 form = new Form5600_5610();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiButton10_Click(object sender, EventArgs e)
@@ -64,65 +64,65 @@ namespace Setting_Management
 
         private void uiButton2_Click(object sender, EventArgs e)
         {
-            Form5601 form4 = new Form5601();
+            Form5601 form = new Form5601();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiImageButton2_Click(object sender, EventArgs e)
         {
-            Form5601 form4 = new Form5601();
+            Form5601 form = new Form5601();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiImageButton1_Click(object sender, EventArgs e)
         {
-            Form5603 form4 = new Form5603();
+            Form5603 form = new Form5603();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            Form5603 form4 = new Form5603();
+            Form5603 form = new Form5603();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiImageButton5_Click(object sender, EventArgs e)
         {
-            hidepicture form4 = new hidepicture();
+            hidepicture form = new hidepicture();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiImageButton4_Click(object sender, EventArgs e)
         {
-            Form2108 form4 = new Form2108();
+            Form2108 form = new Form2108();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiButton3_Click(object sender, EventArgs e)
         {
-            Form2108 form4 = new Form2108();
+            Form2108 form = new Form2108();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiImageButton6_Click(object sender, EventArgs e)
         {
-            Form2210 form4 = new Form2210();
+            Form2210 form = new Form2210();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         private void uiButton4_Click(object sender, EventArgs e)
         {
-            Form2210 form4 = new Form2210();
+            Form2210 form = new Form2210();
             this.Hide();
-            form4.Show();
+            form.Show();
         }
 
         /// <summary>
