@@ -483,9 +483,9 @@ namespace Setting_Management
             if (spManager.SeriesPortsIsOpen())
             {
                 // Sends the index of the chosen entry, which findPwr reads back as the dBm value.
-                string direction = "AT+PWR=" + uiComboBox8.SelectedIndex.ToString();
-                spManager.Sendcommand(direction);
-                AppendTextWithScrollingSD(direction);
+                string command = "AT+PWR=" + uiComboBox8.SelectedIndex.ToString();
+                spManager.Sendcommand(command);
+                AppendTextWithScrollingSD(command);
                 List<string> recvBuff1 = spManager.Readlines();
                 AppendTextWithScrolling(recvBuff1);
                 // For this command one reply line with OK is enough.
@@ -713,7 +713,7 @@ namespace Setting_Management
             uiButton2.Enabled = false;
             // Each rate is sent as a two-digit index. DL at index 2 and UL at index 0 give
             // "AT+SYMBOL=02,00". DL comes first, the same order findSymbole reads.
-            string frequency = "AT+SYMBOL=" +
+            string command = "AT+SYMBOL=" +
                 (uiComboBox7.SelectedIndex == 0 ? "00" :
                 uiComboBox7.SelectedIndex == 1 ? "01" :
                 uiComboBox7.SelectedIndex == 2 ? "02" :
@@ -728,8 +728,8 @@ namespace Setting_Management
                 uiComboBox4.SelectedIndex == 4 ? "04" :
                 uiComboBox4.SelectedIndex == 5 ? "05" :
                 "default_value");
-            spManager.Sendcommand(frequency);
-            AppendTextWithScrollingSD(frequency);
+            spManager.Sendcommand(command);
+            AppendTextWithScrollingSD(command);
             List<string> recvBuff1 = spManager.Readlines();
             AppendTextWithScrolling(recvBuff1);
 
@@ -760,9 +760,9 @@ namespace Setting_Management
             isOperationInProgress = true; // 设置标志为true，表示操作正在进行
             uiButton18.Enabled = false;
             spManager.Monitoring(false);
-            string cell = "AT+DEF";
-            spManager.Sendcommand(cell);
-            AppendTextWithScrollingSD(cell);
+            string command = "AT+DEF";
+            spManager.Sendcommand(command);
+            AppendTextWithScrollingSD(command);
             List<string> recvBuff1 = spManager.Readlines();
             AppendTextWithScrolling(recvBuff1);
             foreach (var item in recvBuff1)
