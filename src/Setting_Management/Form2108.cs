@@ -973,11 +973,11 @@ namespace Setting_Management
 
         private Boolean UpgradeFile(String strUpgradeFileFullName, IProgress<int> progress)
         {
-            Updata myTest = new Updata(strUpgradeFileFullName);
+            Updata updata = new Updata(strUpgradeFileFullName);
             Console.WriteLine(strUpgradeFileFullName);
-            myTest.ReadAllBytes_FromFile();
+            updata.ReadAllBytes_FromFile();
 
-            int fileLength = myTest.m_lsFileContent.Count;
+            int fileLength = updata.m_lsFileContent.Count;
 
             Console.WriteLine("升级包总长度" + fileLength);
 
@@ -996,7 +996,7 @@ namespace Setting_Management
 
                 // ParseImageData advances m_nCurIndex through the file and returns true for the
                 // last packet.
-                flag = dataPackt.ParseImageData(myTest.m_lsFileContent, ref myTest.m_nCurIndex);
+                flag = dataPackt.ParseImageData(updata.m_lsFileContent, ref updata.m_nCurIndex);
                 Console.WriteLine("包信息：" + dataPackt.ImageDataPktInfo(index++));
 
                 // Sequence numbers start at 1 because index was incremented on the line above.
@@ -1026,7 +1026,7 @@ namespace Setting_Management
         {
             Boolean bRet = false;
 
-            String str = Protocol.CmdFrame(227, lsPktData);
+            String strSendCmd = Protocol.CmdFrame(227, lsPktData);
             Console.WriteLine("正在发送第" + nSeq + "包升级数据");
             int nTimeout = 0;
             Protocol protocol = new Protocol();
@@ -1041,7 +1041,7 @@ namespace Setting_Management
                     return false;
                 }
 
-                spManager.SendcommandUP(str);
+                spManager.SendcommandUP(strSendCmd);
 
                 List<byte> lsData = spManager.ReadBinaryData();
                 if (lsData != null)
