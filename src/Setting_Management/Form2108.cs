@@ -892,8 +892,8 @@ namespace Setting_Management
             // only if it falls during an upgrade.
             if (uiButton6.Text == "升级中" && clickCount == 10)
             {
-                var Show = new hidepicture();
-                Show.Show();
+                var hptform = new hidepicture();
+                hptform.Show();
             }
 
         }
