@@ -625,8 +625,8 @@ namespace Setting_Management
             {
                 uiLabel6.Text = retuid[0];
             }
-            string getversendew = "AT+VER?";
-            spManager.Sendcommand(getversendew);
+            string getversend = "AT+VER?";
+            spManager.Sendcommand(getversend);
             List<string> ret1 = spManager.Readlines();
             if (ret1.Count > 0)
             {
