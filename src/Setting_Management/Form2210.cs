@@ -1187,9 +1187,9 @@ namespace Setting_Management
             // 设置操作正在进行中的标志位
             isOperationInProgress = true;
             uiButton14.Enabled = false;
-            string getesnsend = "AT+GWCONFIG?";
-            spManager.Sendcommand(getesnsend);
-            AppendTextWithScrollingSD(getesnsend);
+            string sendNew = "AT+GWCONFIG?";
+            spManager.Sendcommand(sendNew);
+            AppendTextWithScrollingSD(sendNew);
            
             uiButton14.Enabled = true;
             // 等待额外的过程或时间
@@ -1217,9 +1217,9 @@ namespace Setting_Management
             int powerint = uiComboBox5.SelectedIndex == 0 ? 0 : uiComboBox5.SelectedIndex == 1 ? 2 : uiComboBox5.SelectedIndex == 2 ? 3 : -1;
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = $"AT+DEV=0,{esn},{powerint}";
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = $"AT+DEV=0,{esn},{powerint}";
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
                 // getDevice returns silently while another guarded command is inside its 400 ms
                 // window, so the list may not refresh after this send.
                 getDevice();
@@ -1235,9 +1235,9 @@ namespace Setting_Management
 
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = $"AT+DEV=1,{esn}";
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = $"AT+DEV=1,{esn}";
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
                 getDevice();
             }
             uiButton19.Style = UIStyle.Gray;
@@ -1252,9 +1252,9 @@ namespace Setting_Management
 
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = "AT+ATCMD=" + esn + "," + atcmd;
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = "AT+ATCMD=" + esn + "," + atcmd;
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
                
             }
         }
@@ -1272,9 +1272,9 @@ namespace Setting_Management
 
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = $"AT+SEND={esn},{datalen},{data}";
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = $"AT+SEND={esn},{datalen},{data}";
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
 
             }
         }
