@@ -489,7 +489,7 @@ namespace Setting_Management
             // The greedy capture takes everything between "UL:" and the last "0MHz". For example,
             // "UL:433.50MHz" gives "433.5". FindString then selects the first item that starts
             // with that text.
-            var regex1 = "UL:(.*)0MHz";
+            var pattern1 = "UL:(.*)0MHz";
             Regex regex2 = new Regex("UL:(.*)0MHz");
             string t1 = ret1.FirstOrDefault() ?? string.Empty;
             Match m = regex2.Match(t1);
@@ -503,7 +503,7 @@ namespace Setting_Management
                     uiComboBox6.SelectedIndex = index;
                 }
             }
-            Regex regex3 = new Regex(regex1);
+            Regex regex3 = new Regex(pattern1);
             string t2 = ret1.FirstOrDefault() ?? string.Empty;
             if (regex3.Match(t2).Success)
             {
