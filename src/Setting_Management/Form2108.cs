@@ -64,8 +64,7 @@ namespace Setting_Management
             // culture. This setting only affects resource lookups made after it, such as the one
             // on the next line.
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh");
-            string hh = Resources.ResourceManager.GetString("unconnect");
-            Console.WriteLine("1111"+ hh);
+            Console.WriteLine("1111"+ Resources.ResourceManager.GetString("unconnect"));
         }
 
 
@@ -835,8 +834,7 @@ namespace Setting_Management
                 // 确保分割后的数组至少有两个元素
                 if (parts.Length == 2 && authModel == 2)
                 {
-                    string str = parts[1].Trim();
-                    uiTextBox11.Text = str;
+                    uiTextBox11.Text = parts[1].Trim();
                     uiLabel1.Text = "用户申请入网";
                     uiTextBox11.RectColor = Color.Orange;
                     uiButton19.FillColor = Color.FromArgb(141, 158, 89);

@@ -50,8 +50,7 @@ namespace Setting_Management
             // This runs after InitializeComponent, so the designer resources were already applied
             // under the previous UI culture. Only later resource lookups use "zh".
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh");
-            string ss = Properties.Resources.unconnect;
-            Console.WriteLine("1111" + ss);
+            Console.WriteLine("1111" + Properties.Resources.unconnect);
 
 
         }
