@@ -663,7 +663,7 @@ namespace Setting_Management
             {
                 // The first reply line is shown as is. uiButton16_Click sends the box content back
                 // unchanged after "AT+TIME=".
-                uiTextBox4.Text = "" + recvBuff[0];
+                uiTextBox4.Text = recvBuff[0];
             }
             spManager.Monitoring(true);
             AppendTextWithScrolling(recvBuff);
@@ -678,7 +678,7 @@ namespace Setting_Management
             List<string> recvBuff = spManager.Readlines();
             if (recvBuff.Count > 0)
             {
-                uiLabel6.Text = "" + recvBuff[0];//读取设备ID
+                uiLabel6.Text = recvBuff[0];//读取设备ID
             }
             String command = "AT+VER?";
             spManager.Sendcommand(command);
