@@ -64,8 +64,7 @@ namespace Setting_Management
             // culture. This setting only affects resource lookups made after it, such as the one
             // on the next line.
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh");
-            string hh = Resources.ResourceManager.GetString("unconnect");
-            Console.WriteLine("1111"+ hh);
+            Console.WriteLine("1111"+ Resources.ResourceManager.GetString("unconnect"));
         }
 
 
@@ -483,9 +482,9 @@ namespace Setting_Management
             if (spManager.SeriesPortsIsOpen())
             {
                 // Sends the index of the chosen entry, which findPwr reads back as the dBm value.
-                string direction = "AT+PWR=" + uiComboBox8.SelectedIndex.ToString();
-                spManager.Sendcommand(direction);
-                AppendTextWithScrollingSD(direction);
+                string command = "AT+PWR=" + uiComboBox8.SelectedIndex.ToString();
+                spManager.Sendcommand(command);
+                AppendTextWithScrollingSD(command);
                 List<string> recvBuff1 = spManager.Readlines();
                 AppendTextWithScrolling(recvBuff1);
                 // For this command one reply line with OK is enough.
@@ -664,7 +663,7 @@ namespace Setting_Management
             {
                 // The first reply line is shown as is. uiButton16_Click sends the box content back
                 // unchanged after "AT+TIME=".
-                uiTextBox4.Text = "" + recvBuff[0];
+                uiTextBox4.Text = recvBuff[0];
             }
             spManager.Monitoring(true);
             AppendTextWithScrolling(recvBuff);
@@ -679,7 +678,7 @@ namespace Setting_Management
             List<string> recvBuff = spManager.Readlines();
             if (recvBuff.Count > 0)
             {
-                uiLabel6.Text = "" + recvBuff[0];//读取设备ID
+                uiLabel6.Text = recvBuff[0];//读取设备ID
             }
             String command = "AT+VER?";
             spManager.Sendcommand(command);
@@ -713,7 +712,7 @@ namespace Setting_Management
             uiButton2.Enabled = false;
             // Each rate is sent as a two-digit index. DL at index 2 and UL at index 0 give
             // "AT+SYMBOL=02,00". DL comes first, the same order findSymbole reads.
-            string frequency = "AT+SYMBOL=" +
+            string command = "AT+SYMBOL=" +
                 (uiComboBox7.SelectedIndex == 0 ? "00" :
                 uiComboBox7.SelectedIndex == 1 ? "01" :
                 uiComboBox7.SelectedIndex == 2 ? "02" :
@@ -728,8 +727,8 @@ namespace Setting_Management
                 uiComboBox4.SelectedIndex == 4 ? "04" :
                 uiComboBox4.SelectedIndex == 5 ? "05" :
                 "default_value");
-            spManager.Sendcommand(frequency);
-            AppendTextWithScrollingSD(frequency);
+            spManager.Sendcommand(command);
+            AppendTextWithScrollingSD(command);
             List<string> recvBuff1 = spManager.Readlines();
             AppendTextWithScrolling(recvBuff1);
 
@@ -760,9 +759,9 @@ namespace Setting_Management
             isOperationInProgress = true; // 设置标志为true，表示操作正在进行
             uiButton18.Enabled = false;
             spManager.Monitoring(false);
-            string cell = "AT+DEF";
-            spManager.Sendcommand(cell);
-            AppendTextWithScrollingSD(cell);
+            string command = "AT+DEF";
+            spManager.Sendcommand(command);
+            AppendTextWithScrollingSD(command);
             List<string> recvBuff1 = spManager.Readlines();
             AppendTextWithScrolling(recvBuff1);
             foreach (var item in recvBuff1)
@@ -835,8 +834,7 @@ namespace Setting_Management
                 // 确保分割后的数组至少有两个元素
                 if (parts.Length == 2 && authModel == 2)
                 {
-                    string str = parts[1].Trim();
-                    uiTextBox11.Text = str;
+                    uiTextBox11.Text = parts[1].Trim();
                     uiLabel1.Text = "用户申请入网";
                     uiTextBox11.RectColor = Color.Orange;
                     uiButton19.FillColor = Color.FromArgb(141, 158, 89);
@@ -892,8 +890,8 @@ namespace Setting_Management
             // only if it falls during an upgrade.
             if (uiButton6.Text == "升级中" && clickCount == 10)
             {
-                var Show = new hidepicture();
-                Show.Show();
+                var hptform = new hidepicture();
+                hptform.Show();
             }
 
         }
@@ -973,11 +971,11 @@ namespace Setting_Management
 
         private Boolean UpgradeFile(String strUpgradeFileFullName, IProgress<int> progress)
         {
-            Updata myTest = new Updata(strUpgradeFileFullName);
+            Updata updata = new Updata(strUpgradeFileFullName);
             Console.WriteLine(strUpgradeFileFullName);
-            myTest.ReadAllBytes_FromFile();
+            updata.ReadAllBytes_FromFile();
 
-            int fileLength = myTest.m_lsFileContent.Count;
+            int fileLength = updata.m_lsFileContent.Count;
 
             Console.WriteLine("升级包总长度" + fileLength);
 
@@ -996,7 +994,7 @@ namespace Setting_Management
 
                 // ParseImageData advances m_nCurIndex through the file and returns true for the
                 // last packet.
-                flag = dataPackt.ParseImageData(myTest.m_lsFileContent, ref myTest.m_nCurIndex);
+                flag = dataPackt.ParseImageData(updata.m_lsFileContent, ref updata.m_nCurIndex);
                 Console.WriteLine("包信息：" + dataPackt.ImageDataPktInfo(index++));
 
                 // Sequence numbers start at 1 because index was incremented on the line above.
@@ -1026,7 +1024,7 @@ namespace Setting_Management
         {
             Boolean bRet = false;
 
-            String str = Protocol.CmdFrame(227, lsPktData);
+            String strSendCmd = Protocol.CmdFrame(227, lsPktData);
             Console.WriteLine("正在发送第" + nSeq + "包升级数据");
             int nTimeout = 0;
             Protocol protocol = new Protocol();
@@ -1041,7 +1039,7 @@ namespace Setting_Management
                     return false;
                 }
 
-                spManager.SendcommandUP(str);
+                spManager.SendcommandUP(strSendCmd);
 
                 List<byte> lsData = spManager.ReadBinaryData();
                 if (lsData != null)

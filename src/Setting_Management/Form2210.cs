@@ -50,8 +50,7 @@ namespace Setting_Management
             // This runs after InitializeComponent, so the designer resources were already applied
             // under the previous UI culture. Only later resource lookups use "zh".
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh");
-            string ss = Properties.Resources.unconnect;
-            Console.WriteLine("1111" + ss);
+            Console.WriteLine("1111" + Properties.Resources.unconnect);
 
 
         }
@@ -489,7 +488,7 @@ namespace Setting_Management
             // The greedy capture takes everything between "UL:" and the last "0MHz". For example,
             // "UL:433.50MHz" gives "433.5". FindString then selects the first item that starts
             // with that text.
-            var regex1 = "UL:(.*)0MHz";
+            var pattern1 = "UL:(.*)0MHz";
             Regex regex2 = new Regex("UL:(.*)0MHz");
             string t1 = ret1.FirstOrDefault() ?? string.Empty;
             Match m = regex2.Match(t1);
@@ -503,7 +502,7 @@ namespace Setting_Management
                     uiComboBox6.SelectedIndex = index;
                 }
             }
-            Regex regex3 = new Regex(regex1);
+            Regex regex3 = new Regex(pattern1);
             string t2 = ret1.FirstOrDefault() ?? string.Empty;
             if (regex3.Match(t2).Success)
             {
@@ -625,8 +624,8 @@ namespace Setting_Management
             {
                 uiLabel6.Text = retuid[0];
             }
-            string getversendew = "AT+VER?";
-            spManager.Sendcommand(getversendew);
+            string getversend = "AT+VER?";
+            spManager.Sendcommand(getversend);
             List<string> ret1 = spManager.Readlines();
             if (ret1.Count > 0)
             {
@@ -1187,9 +1186,9 @@ namespace Setting_Management
             // 设置操作正在进行中的标志位
             isOperationInProgress = true;
             uiButton14.Enabled = false;
-            string getesnsend = "AT+GWCONFIG?";
-            spManager.Sendcommand(getesnsend);
-            AppendTextWithScrollingSD(getesnsend);
+            string sendNew = "AT+GWCONFIG?";
+            spManager.Sendcommand(sendNew);
+            AppendTextWithScrollingSD(sendNew);
            
             uiButton14.Enabled = true;
             // 等待额外的过程或时间
@@ -1217,9 +1216,9 @@ namespace Setting_Management
             int powerint = uiComboBox5.SelectedIndex == 0 ? 0 : uiComboBox5.SelectedIndex == 1 ? 2 : uiComboBox5.SelectedIndex == 2 ? 3 : -1;
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = $"AT+DEV=0,{esn},{powerint}";
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = $"AT+DEV=0,{esn},{powerint}";
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
                 // getDevice returns silently while another guarded command is inside its 400 ms
                 // window, so the list may not refresh after this send.
                 getDevice();
@@ -1235,9 +1234,9 @@ namespace Setting_Management
 
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = $"AT+DEV=1,{esn}";
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = $"AT+DEV=1,{esn}";
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
                 getDevice();
             }
             uiButton19.Style = UIStyle.Gray;
@@ -1252,9 +1251,9 @@ namespace Setting_Management
 
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = "AT+ATCMD=" + esn + "," + atcmd;
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = "AT+ATCMD=" + esn + "," + atcmd;
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
                
             }
         }
@@ -1272,9 +1271,9 @@ namespace Setting_Management
 
             if (!string.IsNullOrEmpty(esn))
             {
-                string cellsend = $"AT+SEND={esn},{datalen},{data}";
-                spManager.Sendcommand(cellsend);
-                AppendTextWithScrollingSD(cellsend);
+                string sendNew = $"AT+SEND={esn},{datalen},{data}";
+                spManager.Sendcommand(sendNew);
+                AppendTextWithScrollingSD(sendNew);
 
             }
         }
