@@ -114,7 +114,7 @@ namespace Setting_Management
             // 
             // timer1
             // 
-            this.timer1.Tick += new System.EventHandler(this.timer);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // timer2
             // 

@@ -732,7 +732,7 @@ namespace Setting_Management
             spManager.Monitorstar();
         }
 
-        private void timer(object sender, EventArgs e)
+        private void timer1_Tick(object sender, EventArgs e)
         {
             // The ring is clamped to 100 and the timer stops, so the value never overshoots even
             // when 100 is not a multiple of the step.
