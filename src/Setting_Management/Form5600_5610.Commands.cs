@@ -21,18 +21,18 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton11).Enabled = false;
+            uiButton11.Enabled = false;
         roundprocess(200);
         if (!uiCheckBox1.Checked && !uiCheckBox2.Checked)
         {
-                ((Control)uiButton11).Text = "串口未选";
-                ((Control)uiLabel1).Text = "串口未选";
+                uiButton11.Text = "串口未选";
+                uiLabel1.Text = "串口未选";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
             {
-                    ((Control)uiButton11).Text = "配置";
+                    uiButton11.Text = "配置";
             });
             isOperationInProgress = false;
-                ((Control)uiButton11).Enabled = true;
+                uiButton11.Enabled = true;
             return;
         }
 
@@ -68,7 +68,7 @@ namespace Setting_Management
             // The delay gives the device time to take the new UART settings before the switch is
             // turned off. The port must then be reopened with the new settings.
             isOperationInProgress = false; uiSwitch1.Active = false;
-                ((Control)uiLabel1).Text = "请根据新配置重新打开串口";
+                uiLabel1.Text = "请根据新配置重新打开串口";
         });
     }
         private void uiButton12_Click(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace Setting_Management
         {
             return;
         }
-            ((Control)uiButton12).Enabled = false;
+            uiButton12.Enabled = false;
         roundprocess(200);
             // Both port boxes are ticked so that uiButton11 sends an AT+UART line for each port.
             uiCheckBox1.Checked = true; uiCheckBox2.Checked = true;
@@ -86,9 +86,9 @@ namespace Setting_Management
         // return without sending anything.
         uiButton9_Click(sender, e);
         uiButton11_Click(sender, e);
-            ((Control)uiLabel1).Text = "同步配置成功";
+            uiLabel1.Text = "同步配置成功";
         spManager.Monitorstar();
-            ((Control)uiButton12).Enabled = true;
+            uiButton12.Enabled = true;
     }
 
         //查询配置信息
@@ -99,7 +99,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton8).Enabled = false;
+            uiButton8.Enabled = false;
         spManager.Sendcommand("AT+FREQ?");
         string freq = spManager.ReadToEndSignal();
         spManager.Sendcommand("AT+SYMBOL?");
@@ -158,17 +158,17 @@ namespace Setting_Management
                     // whenever the pattern matched.
                     if (extractedData != null)
                     {
-                            ((Control)uiButton8).Text = "查询成功";
-                            ((Control)uiLabel1).Text = "查询成功";
+                            uiButton8.Text = "查询成功";
+                            uiLabel1.Text = "查询成功";
                           Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                        {
-                                ((Control)uiButton8).Text = "查询";
+                                uiButton8.Text = "查询";
                        });
                     }
                 }
             }
         }
-            ((Control)uiButton8).Enabled = true;
+            uiButton8.Enabled = true;
         spManager.Monitorstar();
         // The flag is cleared only after stopTime, so a second click within one read timeout is
         // still ignored.
@@ -186,7 +186,7 @@ namespace Setting_Management
         {
             return;
         }
-            ((Control)uiButton9).Enabled = false;
+            uiButton9.Enabled = false;
         roundprocess(200);
         // The channel number sent is uiComboBox11's position, not its text, so the item order must
         // match the device's numbering.
@@ -206,18 +206,18 @@ namespace Setting_Management
                 // Success is shown only if both commands returned OK.
                 if (receivedFreqData.Contains("OK") && receivedSymbolData.Contains("OK"))
                 {
-                        ((Control)uiButton9).Text = "配置成功";
-                    ((Control)uiLabel1).Text = "配置成功";
+                        uiButton9.Text = "配置成功";
+                    uiLabel1.Text = "配置成功";
                     Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                    {
-                            ((Control)uiButton9).Text = "配置";
+                            uiButton9.Text = "配置";
                    });
 
                 }
             }
 
         }
-            ((Control)uiButton9).Enabled = true;
+            uiButton9.Enabled = true;
         spManager.Monitorstar();
 
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
@@ -272,7 +272,7 @@ namespace Setting_Management
 
         private void uiButton1_Click(object sender, System.EventArgs e)
     {
-            ((Control)uiButton1).Enabled = false;
+            uiButton1.Enabled = false;
             if (form3Instance != null && !form3Instance.IsDisposed)
             {
                 form3Instance.Close();
@@ -295,10 +295,10 @@ namespace Setting_Management
         // Only the first reply line is checked. Monitoring restarts here only on failure.
         if (spManager.Readline().Contains("OK"))
         {
-                ((Control)uiButton1).Text = "重置成功";
+                uiButton1.Text = "重置成功";
               Task.Delay(1000).GetAwaiter().OnCompleted(() =>
            {
-                    ((Control)uiButton1).Text = "恢复出厂设置";
+                    uiButton1.Text = "恢复出厂设置";
            });
         }
         else
@@ -308,7 +308,7 @@ namespace Setting_Management
 
         uiListBox2.Items.Clear();
             uiSwitch1.Active = false;  
-            ((Control)uiButton1).Enabled = true;
+            uiButton1.Enabled = true;
 
         SetControlsEnabled(false);
 
@@ -319,11 +319,11 @@ namespace Setting_Management
 
         private void uiSwitch3_ValueChanged_1(object sender, bool value)
     {
-            ((Control)uiSwitch3).Enabled = false;
+            uiSwitch3.Enabled = false;
         if (value) // 通信开关已开启
         {
 
-                ((Control)uiLabel7).Text = "串口初始化中";
+                uiLabel7.Text = "串口初始化中";
             // uiButton18 can replace spManager2 with a new instance, so Form3 is moved off the old
             // manager before a port opens.
             if (form3Instance != null && !form3Instance.IsDisposed)
@@ -352,7 +352,7 @@ namespace Setting_Management
                     // waits before releasing isOperationInProgress.
                     stopTime = spManager2.ReadTimeout;
                     SetControlsEnabled1(true);
-                        ((Control)uiPanel2).Visible = false;
+                        uiPanel2.Visible = false;
                     spManager2.Sendcommand("AT+MODE");
                     // Any reply line to AT+MODE is taken as a live device. An empty list means
                     // nothing answered within the timeout.
@@ -365,8 +365,8 @@ namespace Setting_Management
                         // The first line of the AT+EUI? reply is shown as is in uiLabel8.
                         if (receivedData1.Count > 0)
                         {
-                                ((Control)uiLabel7).Text = "串口已打开";
-                                ((Control)uiLabel8).Text = receivedData1[0];
+                                uiLabel7.Text = "串口已打开";
+                                uiLabel8.Text = receivedData1[0];
                         }
 
                         spManager2.Monitorstar();
@@ -375,7 +375,7 @@ namespace Setting_Management
                     else
                     {
                         uiSwitch3.Active = false; // 手动设置为关闭
-                            ((Control)uiLabel7).Text = "连接超时请检查串口设置";
+                            uiLabel7.Text = "连接超时请检查串口设置";
                         SetControlsEnabled1(false);
                     }
 
@@ -384,7 +384,7 @@ namespace Setting_Management
             else
             {
                 SetControlsEnabled1(false);
-                    ((Control)uiLabel7).Text = "请插入串口并刷新";
+                    uiLabel7.Text = "请插入串口并刷新";
             }
         }
         else
@@ -393,10 +393,10 @@ namespace Setting_Management
             {
                 spManager2.ClosePort();
             }
-                ((Control)uiLabel7).Text = "串口已关闭";
+                uiLabel7.Text = "串口已关闭";
             SetControlsEnabled1(false);
         }
-            ((Control)uiSwitch3).Enabled = true;
+            uiSwitch3.Enabled = true;
     }
 
 
@@ -407,7 +407,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton18).Enabled = false;
+            uiButton18.Enabled = false;
         // The switch is turned off and the port closed first, so the scan can open the same port
         // at each rate.
         uiSwitch3.Active = false;
@@ -423,7 +423,7 @@ namespace Setting_Management
         {
             MessageBox.Show("请选择一个串口。", "串口为空", MessageBoxButtons.OK, MessageBoxIcon.Error);
             isOperationInProgress = false;
-                ((Control)uiButton18).Enabled = true;
+                uiButton18.Enabled = true;
             return;
         }
 
@@ -459,7 +459,7 @@ namespace Setting_Management
                 {
                     // 使用正在尝试的波特率
                     Console.WriteLine("当前波特率为" + baudRate);
-                        ((Control)uiLabel7).Text = "当前波特率为" + baudRate;
+                        uiLabel7.Text = "当前波特率为" + baudRate;
                     MessageBox.Show("当前波特率为" + baudRate, "串口波特率查询结果", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     int selectedIndex1 = uiComboBox22.FindString(baudRate);
@@ -491,7 +491,7 @@ namespace Setting_Management
         {
             isOperationInProgress = false;
         });
-            ((Control)uiButton18).Enabled = true;
+            uiButton18.Enabled = true;
     }
 
 
@@ -508,7 +508,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton14).Enabled = false;
+            uiButton14.Enabled = false;
         roundprocess2(200);
         spManager2.Sendcommand("AT+FREQ?");
         // The reply to AT+FREQ? is read as three separate lines. Each is tested, and the last one
@@ -537,11 +537,11 @@ namespace Setting_Management
                     if (selectedIndex2 != -1)
                     {
                         uiComboBox13.SelectedIndex = selectedIndex2;
-                            ((Control)uiButton14).Text = "查询成功";
-                        ((Control)uiLabel7).Text = "查询成功";
+                            uiButton14.Text = "查询成功";
+                        uiLabel7.Text = "查询成功";
                         Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                      {
-                                ((Control)uiButton14).Text = "查询";
+                                uiButton14.Text = "查询";
                      });
                     }
                 }
@@ -549,7 +549,7 @@ namespace Setting_Management
 
         }
         spManager2.Monitorstar();
-            ((Control)uiButton14).Enabled = true;
+            uiButton14.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -566,7 +566,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton15).Enabled = false;
+            uiButton15.Enabled = false;
         roundprocess2(200);
         // The value sent is the combo position, not the item text, so uiComboBox13's item order
         // must match the device's channel numbering.
@@ -592,18 +592,18 @@ namespace Setting_Management
 
                 if (receivedFreqData.Contains("OK") || receivedSymbolData.Contains("OK"))
                 {
-                        ((Control)uiButton15).Text = "配置成功";
-                    ((Control)uiLabel7).Text = "配置成功";
+                        uiButton15.Text = "配置成功";
+                    uiLabel7.Text = "配置成功";
                     Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                    {
-                            ((Control)uiButton15).Text = "配置";
+                            uiButton15.Text = "配置";
                    });
                 }
             }
 
         }
         spManager2.Monitorstar();
-            ((Control)uiButton15).Enabled = true;
+            uiButton15.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -619,7 +619,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton16).Enabled = false;
+            uiButton16.Enabled = false;
         roundprocess2(200);
 
         // Exactly four reply lines are read. Any further ports in the reply stay unread in the
@@ -730,16 +730,16 @@ namespace Setting_Management
             {
                 uiComboBox20.SelectedIndex = selectedIndex4;
             }
-                ((Control)uiButton16).Text = "查询成功";
-            ((Control)uiLabel7).Text = "查询成功";
+                uiButton16.Text = "查询成功";
+            uiLabel7.Text = "查询成功";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
            {
-                    ((Control)uiButton16).Text = "查询";
+                    uiButton16.Text = "查询";
            });
         }
 
         spManager2.Monitorstar();
-            ((Control)uiButton16).Enabled = true;
+            uiButton16.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -755,18 +755,18 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton17).Enabled = false;
+            uiButton17.Enabled = false;
         roundprocess2(200);
         if (!uiCheckBox3.Checked && !uiCheckBox4.Checked)
         {
-                ((Control)uiButton17).Text = "串口未选";
+                uiButton17.Text = "串口未选";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
             {
-                    ((Control)uiButton17).Text = "配置";
+                    uiButton17.Text = "配置";
 
             });
             isOperationInProgress = false;
-                ((Control)uiButton17).Enabled = true;
+                uiButton17.Enabled = true;
             return;
         }
 
@@ -798,7 +798,7 @@ namespace Setting_Management
             // The switch is turned off after stopTime, because the port's old settings no longer
             // match the device.
             uiSwitch3.Active = false;
-                ((Control)uiLabel7).Text = "请根据新配置重新打开串口";
+                uiLabel7.Text = "请根据新配置重新打开串口";
             isOperationInProgress = false;
         });
     }
@@ -810,7 +810,7 @@ namespace Setting_Management
         }
         uiButton15_Click(sender, e);
         isOperationInProgress = true;
-            ((Control)uiButton4).Enabled = false;
+            uiButton4.Enabled = false;
         roundprocess2(200);
         uiCheckBox3.Checked = true; uiCheckBox4.Checked = true;
         string mode1 = null, mode2 = null;
@@ -850,15 +850,15 @@ namespace Setting_Management
         // always sent, since both boxes are ticked just above.
         if (mode1 != null && mode1.Contains("OK") && mode2 != null && mode2.Contains("OK"))
         {
-                ((Control)uiButton17).Text = "配置成功";
-            ((Control)uiLabel7).Text = "配置成功";
+                uiButton17.Text = "配置成功";
+            uiLabel7.Text = "配置成功";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
            {
-                    ((Control)uiButton17).Text = "配置";
+                    uiButton17.Text = "配置";
            });
         }
         spManager2.Monitorstar();
-            ((Control)uiButton4).Enabled = true;
+            uiButton4.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -868,7 +868,7 @@ namespace Setting_Management
 
         private void uiButton21_Click(object sender, System.EventArgs e)
     {
-            ((Control)uiButton21).Enabled = false;
+            uiButton21.Enabled = false;
         if (form3Instance != null && !form3Instance.IsDisposed)
         {
             form3Instance.Close();
@@ -892,10 +892,10 @@ namespace Setting_Management
             string yr = spManager2.Readline();
             if (now.Contains("OK"))
             {
-                    ((Control)uiButton21).Text = "重置成功";
+                    uiButton21.Text = "重置成功";
                  Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                {
-                        ((Control)uiButton21).Text = "恢复出厂设置";
+                        uiButton21.Text = "恢复出厂设置";
                });
             }
         }
@@ -965,7 +965,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton3).Enabled = false;
+            uiButton3.Enabled = false;
         string status = string.Empty;
         if (spManager2.SeriesPortsIsOpen())
         {
@@ -978,15 +978,15 @@ namespace Setting_Management
         // the joined one. "joining" contains neither of the other two words.
         if (status.Contains("joining"))
         {
-                ((Control)uiLabel7).Text = "设备入网中";
+                uiLabel7.Text = "设备入网中";
         }
         else if (status.Contains("unjoined"))
         {
-                ((Control)uiLabel7).Text = "设备未入网";
+                uiLabel7.Text = "设备未入网";
         }
         else if (status.Contains("joined"))
         {
-                ((Control)uiLabel7).Text = "设备入网成功";
+                uiLabel7.Text = "设备入网成功";
         }
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
@@ -994,7 +994,7 @@ namespace Setting_Management
 
         });
         spManager2.Monitorstar();
-            ((Control)uiButton3).Enabled = true;
+            uiButton3.Enabled = true;
 
     }
 
@@ -1009,7 +1009,7 @@ namespace Setting_Management
             mcuFileVerText = null;
 
 
-            ((Control)uiLabel12).Text = "更新程序地址：";
+            uiLabel12.Text = "更新程序地址：";
         using (OpenFileDialog openFileDialog = new OpenFileDialog())
         {
             openFileDialog.Filter = "Zip files (*.zip)|*.zip";
@@ -1019,7 +1019,7 @@ namespace Setting_Management
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string selectedFile = openFileDialog.FileName;
-                    ((Control)uiLabel12).Text = selectedFile;
+                    uiLabel12.Text = selectedFile;
                     strUpgradeFileFullName = selectedFile;
 
                     // This runs only when the user confirms a .zip file.
