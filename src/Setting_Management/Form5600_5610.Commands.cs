@@ -107,17 +107,17 @@ namespace Setting_Management
         {
             // The greedy group stops before the last "0MHz", so the trailing zero of the reply is
             // dropped. For example, "DL:470.30MHz" yields "470.3".
-            string unit29Pattern = "DL:(.*)0MHz";
-            List<string> unit29StringsToCheck = new List<string>();
-            unit29StringsToCheck.Add(freq);
+            string freqPattern = "DL:(.*)0MHz";
+            List<string> freqStringsToCheck = new List<string>();
+            freqStringsToCheck.Add(freq);
 
-            Regex unit29Regex = new Regex(unit29Pattern);
-            foreach (string str in unit29StringsToCheck)
+            Regex freqRegex = new Regex(freqPattern);
+            foreach (string str in freqStringsToCheck)
             {
-                Match unit29Match = unit29Regex.Match(str);
-                if (unit29Match.Success && unit29Match.Groups.Count > 1)
+                Match freqMatch = freqRegex.Match(str);
+                if (freqMatch.Success && freqMatch.Groups.Count > 1)
                 {
-                    string extractedData = unit29Match.Groups[1].Value;
+                    string extractedData = freqMatch.Groups[1].Value;
 
                     // FindString matches the start of an item, ignoring case, so the first item
                     // that begins with the extracted text is selected.
@@ -130,19 +130,19 @@ namespace Setting_Management
                 }
             }
 
-            string unit30Pattern = "UL:(.*) kbps";
+            string symbolPattern = "UL:(.*) kbps";
 
-            List<string> unit30StringsToCheck = new List<string>();
-            unit30StringsToCheck.Add(symbol);
+            List<string> symbolStringsToCheck = new List<string>();
+            symbolStringsToCheck.Add(symbol);
 
-            Regex unit30Regex = new Regex(unit30Pattern);
-            foreach (string str in unit30StringsToCheck)
+            Regex symbolRegex = new Regex(symbolPattern);
+            foreach (string str in symbolStringsToCheck)
             {
-                Match unit30Match = unit30Regex.Match(str);
+                Match symbolMatch = symbolRegex.Match(str);
 
-                if (unit30Match.Success)
+                if (symbolMatch.Success)
                 {
-                    string extractedData = unit30Match.Groups[1].Value;
+                    string extractedData = symbolMatch.Groups[1].Value;
 
                     // Matches by substring, so the first item containing the reported rate wins. A
                     // short capture can match several items.
@@ -513,24 +513,24 @@ namespace Setting_Management
         spManager2.Sendcommand("AT+FREQ?");
         // The reply to AT+FREQ? is read as three separate lines. Each is tested, and the last one
         // that matches an item sets uiComboBox13.
-        string freq1 = spManager2.Readline();
-        string symbol1 = spManager2.Readline();
-        string symbol2 = spManager2.Readline();
-        List<string> unit1 = new List<string>();
-        unit1.Add(freq1);
-        unit1.Add(symbol1);
-        unit1.Add(symbol2);
+        string line1 = spManager2.Readline();
+        string line2 = spManager2.Readline();
+        string line3 = spManager2.Readline();
+        List<string> freqLines = new List<string>();
+        freqLines.Add(line1);
+        freqLines.Add(line2);
+        freqLines.Add(line3);
         {
 
-            string unit29Pattern = "DL:(.*)0MHz";
+            string freqPattern = "DL:(.*)0MHz";
 
-            Regex unit29Regex = new Regex(unit29Pattern);
-            foreach (string str in unit1)
+            Regex freqRegex = new Regex(freqPattern);
+            foreach (string str in freqLines)
             {
-                Match unit29Match = unit29Regex.Match(str);
-                if (unit29Match.Success)
+                Match freqMatch = freqRegex.Match(str);
+                if (freqMatch.Success)
                 {
-                    string extractedData = unit29Match.Groups[1].Value;
+                    string extractedData = freqMatch.Groups[1].Value;
 
                     int selectedIndex2 = uiComboBox13.FindString(extractedData);
 
@@ -629,11 +629,11 @@ namespace Setting_Management
         string uart2 = spManager2.Readline();
         string uart3 = spManager2.Readline();
         string uart4 = spManager2.Readline();
-        List<string> unit3 = new List<string>();
-        unit3.Add(uart1);
-        unit3.Add(uart2);
-        unit3.Add(uart3);
-        unit3.Add(uart4);
+        List<string> uartLines = new List<string>();
+        uartLines.Add(uart1);
+        uartLines.Add(uart2);
+        uartLines.Add(uart3);
+        uartLines.Add(uart4);
 
         // 定义正则表达式模式
         string regexPattern = @"RS(\d+):\s*baud: (.*?),\s*dataBit: (\d+),\s*check: (.*?),\s*stop: (\d+)";
@@ -644,7 +644,7 @@ namespace Setting_Management
 
         // 使用正则表达式提取数据
         Regex regex = new Regex(regexPattern);
-        foreach (string str in unit3)
+        foreach (string str in uartLines)
         {
             Match match = regex.Match(str);
             if (match.Success)
