@@ -577,20 +577,20 @@ namespace Setting_Management
         // Rounds the index down to a multiple of 4 within each block of 50, with 44 as the highest
         // offset. For example, 137 gives group 2, remainder 37, so 36 and 136. 95 gives group 1,
         // remainder 45, capped to 44, so 94.
-        int freq1 = groupIndex * 50 + (remainder < 44 ? (remainder / 4) * 4 : 44);
+        int roundedFreq = groupIndex * 50 + (remainder < 44 ? (remainder / 4) * 4 : 44);
 
         string receivedFreqData = null; // 声明receivedData变量
-        string receivedSymbolData = null; // 声明receivedData变量
+        string receivedFreqData2 = null; // 声明receivedData变量
         {
-            spManager2.Sendcommand("AT+FREQ=DL," + freq1);
+            spManager2.Sendcommand("AT+FREQ=DL," + roundedFreq);
             // Two lines are read for the single command, and an OK in either one counts as
             // success.
             receivedFreqData = spManager2.Readline();
-            receivedSymbolData = spManager2.Readline();
-            if (receivedFreqData != null && receivedSymbolData != null)
+            receivedFreqData2 = spManager2.Readline();
+            if (receivedFreqData != null && receivedFreqData2 != null)
             {
 
-                if (receivedFreqData.Contains("OK") || receivedSymbolData.Contains("OK"))
+                if (receivedFreqData.Contains("OK") || receivedFreqData2.Contains("OK"))
                 {
                         uiButton15.Text = "配置成功";
                     uiLabel7.Text = "配置成功";
