@@ -888,9 +888,9 @@ namespace Setting_Management
             spManager2.Sendcommand("AT+DEF");
             // The two reply lines are both taken off the port, but only the first one decides
             // success.
-            string now = spManager2.Readline();
-            string yr = spManager2.Readline();
-            if (now.Contains("OK"))
+            string reply = spManager2.Readline();
+            spManager2.Readline();
+            if (reply.Contains("OK"))
             {
                     uiButton21.Text = "重置成功";
                  Task.Delay(1000).GetAwaiter().OnCompleted(() =>
