@@ -333,13 +333,13 @@ namespace Setting_Management
             }
 
             string[] portNames = SerialPort.GetPortNames(); // 获取电脑所有串口
-            List<string> s1 = new List<string>(); // 创建一个包含输入参数的列表
-            s1.Add(uiComboBox21.SelectedItem.ToString());
-            s1.Add(uiComboBox22.SelectedItem.ToString());
-            s1.Add("8");
-            s1.Add(uiComboBox23.SelectedItem.ToString());
-            s1.Add(uiComboBox24.SelectedItem.ToString());
-            Console.WriteLine(string.Join(", ", s1));
+            List<string> paramList = new List<string>(); // 创建一个包含输入参数的列表
+            paramList.Add(uiComboBox21.SelectedItem.ToString());
+            paramList.Add(uiComboBox22.SelectedItem.ToString());
+            paramList.Add("8");
+            paramList.Add(uiComboBox23.SelectedItem.ToString());
+            paramList.Add(uiComboBox24.SelectedItem.ToString());
+            Console.WriteLine(string.Join(", ", paramList));
             // The placeholder item "串口未连接" never equals a real port name, so with no port plugged
             // in this branch is skipped.
             if (portNames.Contains(uiComboBox21.SelectedItem))
@@ -347,7 +347,7 @@ namespace Setting_Management
                 if (!spManager2.SeriesPortsIsOpen())
                 {
 
-                    spManager2.OpenPort(s1); // 打开串口
+                    spManager2.OpenPort(paramList); // 打开串口
                     // stopTime follows the port's read timeout. It is the delay every handler
                     // waits before releasing isOperationInProgress.
                     stopTime = spManager2.ReadTimeout;
