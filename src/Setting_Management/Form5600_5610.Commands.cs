@@ -36,30 +36,30 @@ namespace Setting_Management
             return;
         }
 
-        List<string> dl = new List<string>();
+        List<string> rs232Params = new List<string>();
         if (uiCheckBox1.Checked)
         {
             // Field order is the port id, baud, data bits fixed at 8, the parity letter, then
             // uiComboBox6. "0" goes with the uiCheckBox1 settings and "3" with uiCheckBox2.
-            dl.Add("0");
-            dl.Add(uiComboBox5.SelectedItem.ToString());
-            dl.Add("8");
+            rs232Params.Add("0");
+            rs232Params.Add(uiComboBox5.SelectedItem.ToString());
+            rs232Params.Add("8");
             // Combo wording is shortened to the device letter: None→N, Even→E, Odd→O. Any other
             // text is sent unchanged.
-            dl.Add(uiComboBox7.SelectedItem.ToString() == "None" ? "N" : (uiComboBox7.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox7.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox7.SelectedItem.ToString())));
-            dl.Add(uiComboBox6.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", dl);
+            rs232Params.Add(uiComboBox7.SelectedItem.ToString() == "None" ? "N" : (uiComboBox7.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox7.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox7.SelectedItem.ToString())));
+            rs232Params.Add(uiComboBox6.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs232Params);
             spManager.Sendcommand(uart);
         }
-        List<string> ul = new List<string>();
+        List<string> rs485Params = new List<string>();
         if (uiCheckBox2.Checked)
         {
-            ul.Add("3");
-            ul.Add(uiComboBox8.SelectedItem.ToString());
-            ul.Add("8");
-            ul.Add(uiComboBox10.SelectedItem.ToString() == "None" ? "N" : (uiComboBox10.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox10.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox10.SelectedItem.ToString())));
-            ul.Add(uiComboBox9.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", ul);
+            rs485Params.Add("3");
+            rs485Params.Add(uiComboBox8.SelectedItem.ToString());
+            rs485Params.Add("8");
+            rs485Params.Add(uiComboBox10.SelectedItem.ToString() == "None" ? "N" : (uiComboBox10.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox10.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox10.SelectedItem.ToString())));
+            rs485Params.Add(uiComboBox9.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs485Params);
             spManager.Sendcommand(uart);
         }
         //断开连接
@@ -770,26 +770,26 @@ namespace Setting_Management
             return;
         }
 
-        List<string> dl = new List<string>();
+        List<string> rs232Params = new List<string>();
         if (uiCheckBox3.Checked)
         {
-            dl.Add("0");
-            dl.Add(uiComboBox15.SelectedItem.ToString());
-            dl.Add("8");
-            dl.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
-            dl.Add(uiComboBox16.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", dl);
+            rs232Params.Add("0");
+            rs232Params.Add(uiComboBox15.SelectedItem.ToString());
+            rs232Params.Add("8");
+            rs232Params.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
+            rs232Params.Add(uiComboBox16.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs232Params);
             spManager2.Sendcommand(uart);
         }
-        List<string> ul = new List<string>();
+        List<string> rs485Params = new List<string>();
         if (uiCheckBox4.Checked)
         {
-            ul.Add("3");
-            ul.Add(uiComboBox18.SelectedItem.ToString());
-            ul.Add("8");
-            ul.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
-            ul.Add(uiComboBox19.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", ul);
+            rs485Params.Add("3");
+            rs485Params.Add(uiComboBox18.SelectedItem.ToString());
+            rs485Params.Add("8");
+            rs485Params.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
+            rs485Params.Add(uiComboBox19.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs485Params);
             spManager2.Sendcommand(uart);
         }
         //断开连接
@@ -814,15 +814,15 @@ namespace Setting_Management
         roundprocess2(200);
         uiCheckBox3.Checked = true; uiCheckBox4.Checked = true;
         string mode1 = null, mode2 = null;
-        List<string> dl = new List<string>();
+        List<string> rs232Params = new List<string>();
         if (uiCheckBox3.Checked)
         {
-            dl.Add("0");
-            dl.Add(uiComboBox15.SelectedItem.ToString());
-            dl.Add("8");
-            dl.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
-            dl.Add(uiComboBox16.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", dl);
+            rs232Params.Add("0");
+            rs232Params.Add(uiComboBox15.SelectedItem.ToString());
+            rs232Params.Add("8");
+            rs232Params.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
+            rs232Params.Add(uiComboBox16.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs232Params);
             spManager2.Sendcommand(uart);
             if (spManager2.SeriesPortsIsOpen())
             {
@@ -830,15 +830,15 @@ namespace Setting_Management
 
             }
         }
-        List<string> ul = new List<string>();
+        List<string> rs485Params = new List<string>();
         if (uiCheckBox4.Checked)
         {
-            ul.Add("3");
-            ul.Add(uiComboBox18.SelectedItem.ToString());
-            ul.Add("8");
-            ul.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
-            ul.Add(uiComboBox19.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", ul);
+            rs485Params.Add("3");
+            rs485Params.Add(uiComboBox18.SelectedItem.ToString());
+            rs485Params.Add("8");
+            rs485Params.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
+            rs485Params.Add(uiComboBox19.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs485Params);
             spManager2.Sendcommand(uart);
             if (spManager2.SeriesPortsIsOpen())
             {
