@@ -813,7 +813,7 @@ namespace Setting_Management
             uiButton4.Enabled = false;
         roundprocess2(200);
         uiCheckBox3.Checked = true; uiCheckBox4.Checked = true;
-        string mode1 = null, mode2 = null;
+        string reply232 = null, reply485 = null;
         List<string> rs232Params = new List<string>();
         if (uiCheckBox3.Checked)
         {
@@ -826,7 +826,7 @@ namespace Setting_Management
             spManager2.Sendcommand(uart);
             if (spManager2.SeriesPortsIsOpen())
             {
-                mode1 = spManager2.ReadToEndSignal();
+                reply232 = spManager2.ReadToEndSignal();
 
             }
         }
@@ -842,13 +842,13 @@ namespace Setting_Management
             spManager2.Sendcommand(uart);
             if (spManager2.SeriesPortsIsOpen())
             {
-                mode2 = spManager2.ReadToEndSignal();
+                reply485 = spManager2.ReadToEndSignal();
 
             }
         }
         // Unlike the other configure paths, this one needs OK from both AT+UART commands. Both are
         // always sent, since both boxes are ticked just above.
-        if (mode1 != null && mode1.Contains("OK") && mode2 != null && mode2.Contains("OK"))
+        if (reply232 != null && reply232.Contains("OK") && reply485 != null && reply485.Contains("OK"))
         {
                 uiButton17.Text = "配置成功";
             uiLabel7.Text = "配置成功";
