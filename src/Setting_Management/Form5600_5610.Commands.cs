@@ -671,14 +671,14 @@ namespace Setting_Management
         if (dataList232.Count >= 4)
         {
             // Spaces are removed so that the baud text can prefix-match the combo items.
-            string extractedData = dataList232[0].Replace(" ", "");
+            string baud = dataList232[0].Replace(" ", "");
             // Index 2 holds the check letter (group 4) and index 3 holds the stop bits (group 5).
             // Index 1, the data bits, is not used.
-            string extractedData1 = dataList232[2];
+            string check = dataList232[2];
 
-            string extractedData2 = dataList232[3];
+            string stop = dataList232[3];
 
-            int selectedIndex2 = uiComboBox15.FindString(extractedData);
+            int selectedIndex2 = uiComboBox15.FindString(baud);
 
             if (selectedIndex2 != -1)
             {
@@ -686,16 +686,16 @@ namespace Setting_Management
             }
             // The device letters N, E and O are turned back into the combo wording. Any other
             // letter gives an empty search text.
-            string adata = extractedData1 == "N" ? "None" : (extractedData1 == "E" ? "Even" : (extractedData1 == "O" ? "Odd" : ""));
-            // 设置uiComboBox16的选中项为extractedData2
-            int selectedIndex3 = uiComboBox16.FindString(extractedData2);
+            string txtCheck = check == "N" ? "None" : (check == "E" ? "Even" : (check == "O" ? "Odd" : ""));
+            // 设置uiComboBox16的选中项为stop
+            int selectedIndex3 = uiComboBox16.FindString(stop);
 
             if (selectedIndex3 != -1)
             {
                 uiComboBox16.SelectedIndex = selectedIndex3;
             }
-            // 设置uiComboBox17的选中项为adata
-            int selectedIndex4 = uiComboBox17.FindString(adata);
+            // 设置uiComboBox17的选中项为txtCheck
+            int selectedIndex4 = uiComboBox17.FindString(txtCheck);
 
             if (selectedIndex4 != -1)
             {
@@ -704,27 +704,27 @@ namespace Setting_Management
         }
         if (dataList485.Count >= 4)
         {
-            string extractedData = dataList485[0].Replace(" ", "");
-            string extractedData1 = dataList485[2];
+            string baud = dataList485[0].Replace(" ", "");
+            string check = dataList485[2];
 
-            string extractedData2 = dataList485[3];
+            string stop = dataList485[3];
 
 
-            int selectedIndex2 = uiComboBox18.FindString(extractedData);
+            int selectedIndex2 = uiComboBox18.FindString(baud);
             if (selectedIndex2 != -1)
             {
                 uiComboBox18.SelectedIndex = selectedIndex2;
             }
-            string adata = extractedData1 == "N" ? "None" : (extractedData1 == "E" ? "Even" : (extractedData1 == "O" ? "Odd" : ""));
-            // 设置uiComboBox19的选中项为extractedData2
-            int selectedIndex3 = uiComboBox19.FindString(extractedData2);
+            string txtCheck = check == "N" ? "None" : (check == "E" ? "Even" : (check == "O" ? "Odd" : ""));
+            // 设置uiComboBox19的选中项为stop
+            int selectedIndex3 = uiComboBox19.FindString(stop);
 
             if (selectedIndex3 != -1)
             {
                 uiComboBox19.SelectedIndex = selectedIndex3;
             }
-            // 设置uiComboBox20的选中项为adata
-            int selectedIndex4 = uiComboBox20.FindString(adata);
+            // 设置uiComboBox20的选中项为txtCheck
+            int selectedIndex4 = uiComboBox20.FindString(txtCheck);
 
             if (selectedIndex4 != -1)
             {
