@@ -744,12 +744,12 @@ namespace Setting_Management
                 isOperationInProgress = false; // 重置操作正在进行的状态为false
             });
         }
-        private async Task otaOut(string text1, int second)//ota后的提示信息
+        private async Task otaOut(string text, int second)//ota后的提示信息
         {
             this.uiLabel12.ForeColor = Color.Red;
             this.uiLabel16.ForeColor = Color.Red;
-            this.uiLabel12.Text = text1;
-            this.uiLabel16.Text = text1;
+            this.uiLabel12.Text = text;
+            this.uiLabel16.Text = text;
             // Both close buttons stay disabled for the whole countdown, so the panels cannot be
             // closed while the device installs or rolls back.
             uiSymbolLabel1.Enabled = false;
