@@ -437,7 +437,7 @@ namespace Setting_Management
         {
             bool bRetValue = false;
             // 组帧
-            string strPackt = Protocol.CmdFrame(227, lsPktData);
+            string strPackt = Protocol.CmdFrame((ushort)Protocol.m_enCmdType.Write, lsPktData);
             Console.WriteLine("正在发送第" + nSeq.ToString() + "包升级数据");
 
             // 连续三次发送一帧数据,成功返回则发送下一帧
