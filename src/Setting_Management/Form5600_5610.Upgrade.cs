@@ -393,11 +393,11 @@ namespace Setting_Management
             updata.ReadAllBytes_FromFile();
             int upgradeFileLength = updata.m_lsFileContent.Count;
             Console.WriteLine("升级包总长度" + upgradeFileLength.ToString());
-            // Packets are 526 bytes each, rounded up, so a 1053-byte file gives count = 3. This
+            // Packets are 526 bytes each, rounded up, so a 1053-byte file gives packetCount = 3. This
             // count only drives the progress percentage; ParseImageData decides where the file
             // actually ends.
-            count = (int)Math.Ceiling((double)upgradeFileLength / 526);
-            Console.WriteLine("包总数" + count.ToString());
+            packetCount = (int)Math.Ceiling((double)upgradeFileLength / 526);
+            Console.WriteLine("包总数" + packetCount.ToString());
             DataPackt dataPackt = new DataPackt();
             int iCount = 0;
             bool bParse_OK = false;
@@ -405,7 +405,7 @@ namespace Setting_Management
             {
                 // Progress is reported before the packet is sent, so it lags one packet behind.
                 // The caller sets 100 after success.
-                int value = (int)((double)iCount / (double)count * 100);
+                int value = (int)((double)iCount / (double)packetCount * 100);
                 // 报告进度
                 progress.Report(value);
                 // ParseImageData advances m_nCurIndex itself and returns true once it has parsed

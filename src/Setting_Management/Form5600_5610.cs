@@ -73,7 +73,7 @@ namespace Setting_Management
         private string patternMCU = @"(.*?)_(.*?)_(.*?)\.bin";
         private bool stopUpdate = false;
         private bool updataStaute = false;
-        private int count = 0;
+        private int packetCount = 0;
         private int waitTime =0;
 
         private IContainer components;
