@@ -50,7 +50,6 @@ namespace Setting_Management
 
         private int stepValueForRoundProcess2;//滚动条步值
         private string strUpgradeFileFullName;
-        private string strUpgradeFileFullName1;
         private int updateMode; // 升级类型
         private string moduleFile; // 模组升级文件
         private string moduleVerText; // 模组超级终端最小版本限制
