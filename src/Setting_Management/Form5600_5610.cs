@@ -50,7 +50,6 @@ namespace Setting_Management
 
         private int stepValueForRoundProcess2;//滚动条步值
         private string strUpgradeFileFullName;
-        private string strUpgradeFileFullName1;
         private int updateMode; // 升级类型
         private string moduleFile; // 模组升级文件
         private string moduleVerText; // 模组超级终端最小版本限制
@@ -73,7 +72,7 @@ namespace Setting_Management
         private string patternMCU = @"(.*?)_(.*?)_(.*?)\.bin";
         private bool stopUpdate = false;
         private bool updataStaute = false;
-        private int count = 0;
+        private int packetCount = 0;
         private int waitTime =0;
 
         private IContainer components;
@@ -732,7 +731,7 @@ namespace Setting_Management
             spManager.Monitorstar();
         }
 
-        private void timer(object sender, EventArgs e)
+        private void timer1_Tick(object sender, EventArgs e)
         {
             // The ring is clamped to 100 and the timer stops, so the value never overshoots even
             // when 100 is not a multiple of the step.

@@ -21,45 +21,45 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton11).Enabled = false;
+            uiButton11.Enabled = false;
         roundprocess(200);
         if (!uiCheckBox1.Checked && !uiCheckBox2.Checked)
         {
-                ((Control)uiButton11).Text = "串口未选";
-                ((Control)uiLabel1).Text = "串口未选";
+                uiButton11.Text = "串口未选";
+                uiLabel1.Text = "串口未选";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
             {
-                    ((Control)uiButton11).Text = "配置";
+                    uiButton11.Text = "配置";
             });
             isOperationInProgress = false;
-                ((Control)uiButton11).Enabled = true;
+                uiButton11.Enabled = true;
             return;
         }
 
-        List<string> dl = new List<string>();
+        List<string> rs232Params = new List<string>();
         if (uiCheckBox1.Checked)
         {
             // Field order is the port id, baud, data bits fixed at 8, the parity letter, then
             // uiComboBox6. "0" goes with the uiCheckBox1 settings and "3" with uiCheckBox2.
-            dl.Add("0");
-            dl.Add(uiComboBox5.SelectedItem.ToString());
-            dl.Add("8");
+            rs232Params.Add("0");
+            rs232Params.Add(uiComboBox5.SelectedItem.ToString());
+            rs232Params.Add("8");
             // Combo wording is shortened to the device letter: None→N, Even→E, Odd→O. Any other
             // text is sent unchanged.
-            dl.Add(uiComboBox7.SelectedItem.ToString() == "None" ? "N" : (uiComboBox7.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox7.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox7.SelectedItem.ToString())));
-            dl.Add(uiComboBox6.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", dl);
+            rs232Params.Add(uiComboBox7.SelectedItem.ToString() == "None" ? "N" : (uiComboBox7.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox7.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox7.SelectedItem.ToString())));
+            rs232Params.Add(uiComboBox6.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs232Params);
             spManager.Sendcommand(uart);
         }
-        List<string> ul = new List<string>();
+        List<string> rs485Params = new List<string>();
         if (uiCheckBox2.Checked)
         {
-            ul.Add("3");
-            ul.Add(uiComboBox8.SelectedItem.ToString());
-            ul.Add("8");
-            ul.Add(uiComboBox10.SelectedItem.ToString() == "None" ? "N" : (uiComboBox10.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox10.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox10.SelectedItem.ToString())));
-            ul.Add(uiComboBox9.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", ul);
+            rs485Params.Add("3");
+            rs485Params.Add(uiComboBox8.SelectedItem.ToString());
+            rs485Params.Add("8");
+            rs485Params.Add(uiComboBox10.SelectedItem.ToString() == "None" ? "N" : (uiComboBox10.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox10.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox10.SelectedItem.ToString())));
+            rs485Params.Add(uiComboBox9.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs485Params);
             spManager.Sendcommand(uart);
         }
         //断开连接
@@ -68,7 +68,7 @@ namespace Setting_Management
             // The delay gives the device time to take the new UART settings before the switch is
             // turned off. The port must then be reopened with the new settings.
             isOperationInProgress = false; uiSwitch1.Active = false;
-                ((Control)uiLabel1).Text = "请根据新配置重新打开串口";
+                uiLabel1.Text = "请根据新配置重新打开串口";
         });
     }
         private void uiButton12_Click(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace Setting_Management
         {
             return;
         }
-            ((Control)uiButton12).Enabled = false;
+            uiButton12.Enabled = false;
         roundprocess(200);
             // Both port boxes are ticked so that uiButton11 sends an AT+UART line for each port.
             uiCheckBox1.Checked = true; uiCheckBox2.Checked = true;
@@ -86,9 +86,9 @@ namespace Setting_Management
         // return without sending anything.
         uiButton9_Click(sender, e);
         uiButton11_Click(sender, e);
-            ((Control)uiLabel1).Text = "同步配置成功";
+            uiLabel1.Text = "同步配置成功";
         spManager.Monitorstar();
-            ((Control)uiButton12).Enabled = true;
+            uiButton12.Enabled = true;
     }
 
         //查询配置信息
@@ -99,7 +99,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton8).Enabled = false;
+            uiButton8.Enabled = false;
         spManager.Sendcommand("AT+FREQ?");
         string freq = spManager.ReadToEndSignal();
         spManager.Sendcommand("AT+SYMBOL?");
@@ -107,17 +107,17 @@ namespace Setting_Management
         {
             // The greedy group stops before the last "0MHz", so the trailing zero of the reply is
             // dropped. For example, "DL:470.30MHz" yields "470.3".
-            string unit29Pattern = "DL:(.*)0MHz";
-            List<string> unit29StringsToCheck = new List<string>();
-            unit29StringsToCheck.Add(freq);
+            string freqPattern = "DL:(.*)0MHz";
+            List<string> freqStringsToCheck = new List<string>();
+            freqStringsToCheck.Add(freq);
 
-            Regex unit29Regex = new Regex(unit29Pattern);
-            foreach (string str in unit29StringsToCheck)
+            Regex freqRegex = new Regex(freqPattern);
+            foreach (string str in freqStringsToCheck)
             {
-                Match unit29Match = unit29Regex.Match(str);
-                if (unit29Match.Success && unit29Match.Groups.Count > 1)
+                Match freqMatch = freqRegex.Match(str);
+                if (freqMatch.Success && freqMatch.Groups.Count > 1)
                 {
-                    string extractedData = unit29Match.Groups[1].Value;
+                    string extractedData = freqMatch.Groups[1].Value;
 
                     // FindString matches the start of an item, ignoring case, so the first item
                     // that begins with the extracted text is selected.
@@ -130,19 +130,19 @@ namespace Setting_Management
                 }
             }
 
-            string unit30Pattern = "UL:(.*) kbps";
+            string symbolPattern = "UL:(.*) kbps";
 
-            List<string> unit30StringsToCheck = new List<string>();
-            unit30StringsToCheck.Add(symbol);
+            List<string> symbolStringsToCheck = new List<string>();
+            symbolStringsToCheck.Add(symbol);
 
-            Regex unit30Regex = new Regex(unit30Pattern);
-            foreach (string str in unit30StringsToCheck)
+            Regex symbolRegex = new Regex(symbolPattern);
+            foreach (string str in symbolStringsToCheck)
             {
-                Match unit30Match = unit30Regex.Match(str);
+                Match symbolMatch = symbolRegex.Match(str);
 
-                if (unit30Match.Success)
+                if (symbolMatch.Success)
                 {
-                    string extractedData = unit30Match.Groups[1].Value;
+                    string extractedData = symbolMatch.Groups[1].Value;
 
                     // Matches by substring, so the first item containing the reported rate wins. A
                     // short capture can match several items.
@@ -158,17 +158,17 @@ namespace Setting_Management
                     // whenever the pattern matched.
                     if (extractedData != null)
                     {
-                            ((Control)uiButton8).Text = "查询成功";
-                            ((Control)uiLabel1).Text = "查询成功";
+                            uiButton8.Text = "查询成功";
+                            uiLabel1.Text = "查询成功";
                           Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                        {
-                                ((Control)uiButton8).Text = "查询";
+                                uiButton8.Text = "查询";
                        });
                     }
                 }
             }
         }
-            ((Control)uiButton8).Enabled = true;
+            uiButton8.Enabled = true;
         spManager.Monitorstar();
         // The flag is cleared only after stopTime, so a second click within one read timeout is
         // still ignored.
@@ -186,7 +186,7 @@ namespace Setting_Management
         {
             return;
         }
-            ((Control)uiButton9).Enabled = false;
+            uiButton9.Enabled = false;
         roundprocess(200);
         // The channel number sent is uiComboBox11's position, not its text, so the item order must
         // match the device's numbering.
@@ -206,18 +206,18 @@ namespace Setting_Management
                 // Success is shown only if both commands returned OK.
                 if (receivedFreqData.Contains("OK") && receivedSymbolData.Contains("OK"))
                 {
-                        ((Control)uiButton9).Text = "配置成功";
-                    ((Control)uiLabel1).Text = "配置成功";
+                        uiButton9.Text = "配置成功";
+                    uiLabel1.Text = "配置成功";
                     Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                    {
-                            ((Control)uiButton9).Text = "配置";
+                            uiButton9.Text = "配置";
                    });
 
                 }
             }
 
         }
-            ((Control)uiButton9).Enabled = true;
+            uiButton9.Enabled = true;
         spManager.Monitorstar();
 
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
@@ -272,7 +272,7 @@ namespace Setting_Management
 
         private void uiButton1_Click(object sender, System.EventArgs e)
     {
-            ((Control)uiButton1).Enabled = false;
+            uiButton1.Enabled = false;
             if (form3Instance != null && !form3Instance.IsDisposed)
             {
                 form3Instance.Close();
@@ -295,10 +295,10 @@ namespace Setting_Management
         // Only the first reply line is checked. Monitoring restarts here only on failure.
         if (spManager.Readline().Contains("OK"))
         {
-                ((Control)uiButton1).Text = "重置成功";
+                uiButton1.Text = "重置成功";
               Task.Delay(1000).GetAwaiter().OnCompleted(() =>
            {
-                    ((Control)uiButton1).Text = "恢复出厂设置";
+                    uiButton1.Text = "恢复出厂设置";
            });
         }
         else
@@ -308,7 +308,7 @@ namespace Setting_Management
 
         uiListBox2.Items.Clear();
             uiSwitch1.Active = false;  
-            ((Control)uiButton1).Enabled = true;
+            uiButton1.Enabled = true;
 
         SetControlsEnabled(false);
 
@@ -319,11 +319,11 @@ namespace Setting_Management
 
         private void uiSwitch3_ValueChanged_1(object sender, bool value)
     {
-            ((Control)uiSwitch3).Enabled = false;
+            uiSwitch3.Enabled = false;
         if (value) // 通信开关已开启
         {
 
-                ((Control)uiLabel7).Text = "串口初始化中";
+                uiLabel7.Text = "串口初始化中";
             // uiButton18 can replace spManager2 with a new instance, so Form3 is moved off the old
             // manager before a port opens.
             if (form3Instance != null && !form3Instance.IsDisposed)
@@ -333,13 +333,13 @@ namespace Setting_Management
             }
 
             string[] portNames = SerialPort.GetPortNames(); // 获取电脑所有串口
-            List<string> s1 = new List<string>(); // 创建一个包含输入参数的列表
-            s1.Add(uiComboBox21.SelectedItem.ToString());
-            s1.Add(uiComboBox22.SelectedItem.ToString());
-            s1.Add("8");
-            s1.Add(uiComboBox23.SelectedItem.ToString());
-            s1.Add(uiComboBox24.SelectedItem.ToString());
-            Console.WriteLine(string.Join(", ", s1));
+            List<string> paramList = new List<string>(); // 创建一个包含输入参数的列表
+            paramList.Add(uiComboBox21.SelectedItem.ToString());
+            paramList.Add(uiComboBox22.SelectedItem.ToString());
+            paramList.Add("8");
+            paramList.Add(uiComboBox23.SelectedItem.ToString());
+            paramList.Add(uiComboBox24.SelectedItem.ToString());
+            Console.WriteLine(string.Join(", ", paramList));
             // The placeholder item "串口未连接" never equals a real port name, so with no port plugged
             // in this branch is skipped.
             if (portNames.Contains(uiComboBox21.SelectedItem))
@@ -347,12 +347,12 @@ namespace Setting_Management
                 if (!spManager2.SeriesPortsIsOpen())
                 {
 
-                    spManager2.OpenPort(s1); // 打开串口
+                    spManager2.OpenPort(paramList); // 打开串口
                     // stopTime follows the port's read timeout. It is the delay every handler
                     // waits before releasing isOperationInProgress.
                     stopTime = spManager2.ReadTimeout;
                     SetControlsEnabled1(true);
-                        ((Control)uiPanel2).Visible = false;
+                        uiPanel2.Visible = false;
                     spManager2.Sendcommand("AT+MODE");
                     // Any reply line to AT+MODE is taken as a live device. An empty list means
                     // nothing answered within the timeout.
@@ -365,8 +365,8 @@ namespace Setting_Management
                         // The first line of the AT+EUI? reply is shown as is in uiLabel8.
                         if (receivedData1.Count > 0)
                         {
-                                ((Control)uiLabel7).Text = "串口已打开";
-                                ((Control)uiLabel8).Text = receivedData1[0];
+                                uiLabel7.Text = "串口已打开";
+                                uiLabel8.Text = receivedData1[0];
                         }
 
                         spManager2.Monitorstar();
@@ -375,7 +375,7 @@ namespace Setting_Management
                     else
                     {
                         uiSwitch3.Active = false; // 手动设置为关闭
-                            ((Control)uiLabel7).Text = "连接超时请检查串口设置";
+                            uiLabel7.Text = "连接超时请检查串口设置";
                         SetControlsEnabled1(false);
                     }
 
@@ -384,7 +384,7 @@ namespace Setting_Management
             else
             {
                 SetControlsEnabled1(false);
-                    ((Control)uiLabel7).Text = "请插入串口并刷新";
+                    uiLabel7.Text = "请插入串口并刷新";
             }
         }
         else
@@ -393,10 +393,10 @@ namespace Setting_Management
             {
                 spManager2.ClosePort();
             }
-                ((Control)uiLabel7).Text = "串口已关闭";
+                uiLabel7.Text = "串口已关闭";
             SetControlsEnabled1(false);
         }
-            ((Control)uiSwitch3).Enabled = true;
+            uiSwitch3.Enabled = true;
     }
 
 
@@ -407,7 +407,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton18).Enabled = false;
+            uiButton18.Enabled = false;
         // The switch is turned off and the port closed first, so the scan can open the same port
         // at each rate.
         uiSwitch3.Active = false;
@@ -423,7 +423,7 @@ namespace Setting_Management
         {
             MessageBox.Show("请选择一个串口。", "串口为空", MessageBoxButtons.OK, MessageBoxIcon.Error);
             isOperationInProgress = false;
-                ((Control)uiButton18).Enabled = true;
+                uiButton18.Enabled = true;
             return;
         }
 
@@ -459,7 +459,7 @@ namespace Setting_Management
                 {
                     // 使用正在尝试的波特率
                     Console.WriteLine("当前波特率为" + baudRate);
-                        ((Control)uiLabel7).Text = "当前波特率为" + baudRate;
+                        uiLabel7.Text = "当前波特率为" + baudRate;
                     MessageBox.Show("当前波特率为" + baudRate, "串口波特率查询结果", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     int selectedIndex1 = uiComboBox22.FindString(baudRate);
@@ -491,7 +491,7 @@ namespace Setting_Management
         {
             isOperationInProgress = false;
         });
-            ((Control)uiButton18).Enabled = true;
+            uiButton18.Enabled = true;
     }
 
 
@@ -508,40 +508,40 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton14).Enabled = false;
+            uiButton14.Enabled = false;
         roundprocess2(200);
         spManager2.Sendcommand("AT+FREQ?");
         // The reply to AT+FREQ? is read as three separate lines. Each is tested, and the last one
         // that matches an item sets uiComboBox13.
-        string freq1 = spManager2.Readline();
-        string symbol1 = spManager2.Readline();
-        string symbol2 = spManager2.Readline();
-        List<string> unit1 = new List<string>();
-        unit1.Add(freq1);
-        unit1.Add(symbol1);
-        unit1.Add(symbol2);
+        string line1 = spManager2.Readline();
+        string line2 = spManager2.Readline();
+        string line3 = spManager2.Readline();
+        List<string> freqLines = new List<string>();
+        freqLines.Add(line1);
+        freqLines.Add(line2);
+        freqLines.Add(line3);
         {
 
-            string unit29Pattern = "DL:(.*)0MHz";
+            string freqPattern = "DL:(.*)0MHz";
 
-            Regex unit29Regex = new Regex(unit29Pattern);
-            foreach (string str in unit1)
+            Regex freqRegex = new Regex(freqPattern);
+            foreach (string str in freqLines)
             {
-                Match unit29Match = unit29Regex.Match(str);
-                if (unit29Match.Success)
+                Match freqMatch = freqRegex.Match(str);
+                if (freqMatch.Success)
                 {
-                    string extractedData = unit29Match.Groups[1].Value;
+                    string extractedData = freqMatch.Groups[1].Value;
 
                     int selectedIndex2 = uiComboBox13.FindString(extractedData);
 
                     if (selectedIndex2 != -1)
                     {
                         uiComboBox13.SelectedIndex = selectedIndex2;
-                            ((Control)uiButton14).Text = "查询成功";
-                        ((Control)uiLabel7).Text = "查询成功";
+                            uiButton14.Text = "查询成功";
+                        uiLabel7.Text = "查询成功";
                         Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                      {
-                                ((Control)uiButton14).Text = "查询";
+                                uiButton14.Text = "查询";
                      });
                     }
                 }
@@ -549,7 +549,7 @@ namespace Setting_Management
 
         }
         spManager2.Monitorstar();
-            ((Control)uiButton14).Enabled = true;
+            uiButton14.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -566,7 +566,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton15).Enabled = false;
+            uiButton15.Enabled = false;
         roundprocess2(200);
         // The value sent is the combo position, not the item text, so uiComboBox13's item order
         // must match the device's channel numbering.
@@ -577,33 +577,33 @@ namespace Setting_Management
         // Rounds the index down to a multiple of 4 within each block of 50, with 44 as the highest
         // offset. For example, 137 gives group 2, remainder 37, so 36 and 136. 95 gives group 1,
         // remainder 45, capped to 44, so 94.
-        int freq1 = groupIndex * 50 + (remainder < 44 ? (remainder / 4) * 4 : 44);
+        int roundedFreq = groupIndex * 50 + (remainder < 44 ? (remainder / 4) * 4 : 44);
 
         string receivedFreqData = null; // 声明receivedData变量
-        string receivedSymbolData = null; // 声明receivedData变量
+        string receivedFreqData2 = null; // 声明receivedData变量
         {
-            spManager2.Sendcommand("AT+FREQ=DL," + freq1);
+            spManager2.Sendcommand("AT+FREQ=DL," + roundedFreq);
             // Two lines are read for the single command, and an OK in either one counts as
             // success.
             receivedFreqData = spManager2.Readline();
-            receivedSymbolData = spManager2.Readline();
-            if (receivedFreqData != null && receivedSymbolData != null)
+            receivedFreqData2 = spManager2.Readline();
+            if (receivedFreqData != null && receivedFreqData2 != null)
             {
 
-                if (receivedFreqData.Contains("OK") || receivedSymbolData.Contains("OK"))
+                if (receivedFreqData.Contains("OK") || receivedFreqData2.Contains("OK"))
                 {
-                        ((Control)uiButton15).Text = "配置成功";
-                    ((Control)uiLabel7).Text = "配置成功";
+                        uiButton15.Text = "配置成功";
+                    uiLabel7.Text = "配置成功";
                     Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                    {
-                            ((Control)uiButton15).Text = "配置";
+                            uiButton15.Text = "配置";
                    });
                 }
             }
 
         }
         spManager2.Monitorstar();
-            ((Control)uiButton15).Enabled = true;
+            uiButton15.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -619,7 +619,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton16).Enabled = false;
+            uiButton16.Enabled = false;
         roundprocess2(200);
 
         // Exactly four reply lines are read. Any further ports in the reply stay unread in the
@@ -629,11 +629,11 @@ namespace Setting_Management
         string uart2 = spManager2.Readline();
         string uart3 = spManager2.Readline();
         string uart4 = spManager2.Readline();
-        List<string> unit3 = new List<string>();
-        unit3.Add(uart1);
-        unit3.Add(uart2);
-        unit3.Add(uart3);
-        unit3.Add(uart4);
+        List<string> uartLines = new List<string>();
+        uartLines.Add(uart1);
+        uartLines.Add(uart2);
+        uartLines.Add(uart3);
+        uartLines.Add(uart4);
 
         // 定义正则表达式模式
         string regexPattern = @"RS(\d+):\s*baud: (.*?),\s*dataBit: (\d+),\s*check: (.*?),\s*stop: (\d+)";
@@ -644,7 +644,7 @@ namespace Setting_Management
 
         // 使用正则表达式提取数据
         Regex regex = new Regex(regexPattern);
-        foreach (string str in unit3)
+        foreach (string str in uartLines)
         {
             Match match = regex.Match(str);
             if (match.Success)
@@ -671,14 +671,14 @@ namespace Setting_Management
         if (dataList232.Count >= 4)
         {
             // Spaces are removed so that the baud text can prefix-match the combo items.
-            string extractedData = dataList232[0].Replace(" ", "");
+            string baud = dataList232[0].Replace(" ", "");
             // Index 2 holds the check letter (group 4) and index 3 holds the stop bits (group 5).
             // Index 1, the data bits, is not used.
-            string extractedData1 = dataList232[2];
+            string check = dataList232[2];
 
-            string extractedData2 = dataList232[3];
+            string stop = dataList232[3];
 
-            int selectedIndex2 = uiComboBox15.FindString(extractedData);
+            int selectedIndex2 = uiComboBox15.FindString(baud);
 
             if (selectedIndex2 != -1)
             {
@@ -686,16 +686,16 @@ namespace Setting_Management
             }
             // The device letters N, E and O are turned back into the combo wording. Any other
             // letter gives an empty search text.
-            string adata = extractedData1 == "N" ? "None" : (extractedData1 == "E" ? "Even" : (extractedData1 == "O" ? "Odd" : ""));
-            // 设置uiComboBox16的选中项为extractedData2
-            int selectedIndex3 = uiComboBox16.FindString(extractedData2);
+            string txtCheck = check == "N" ? "None" : (check == "E" ? "Even" : (check == "O" ? "Odd" : ""));
+            // 设置uiComboBox16的选中项为stop
+            int selectedIndex3 = uiComboBox16.FindString(stop);
 
             if (selectedIndex3 != -1)
             {
                 uiComboBox16.SelectedIndex = selectedIndex3;
             }
-            // 设置uiComboBox17的选中项为adata
-            int selectedIndex4 = uiComboBox17.FindString(adata);
+            // 设置uiComboBox17的选中项为txtCheck
+            int selectedIndex4 = uiComboBox17.FindString(txtCheck);
 
             if (selectedIndex4 != -1)
             {
@@ -704,42 +704,42 @@ namespace Setting_Management
         }
         if (dataList485.Count >= 4)
         {
-            string extractedData = dataList485[0].Replace(" ", "");
-            string extractedData1 = dataList485[2];
+            string baud = dataList485[0].Replace(" ", "");
+            string check = dataList485[2];
 
-            string extractedData2 = dataList485[3];
+            string stop = dataList485[3];
 
 
-            int selectedIndex2 = uiComboBox18.FindString(extractedData);
+            int selectedIndex2 = uiComboBox18.FindString(baud);
             if (selectedIndex2 != -1)
             {
                 uiComboBox18.SelectedIndex = selectedIndex2;
             }
-            string adata = extractedData1 == "N" ? "None" : (extractedData1 == "E" ? "Even" : (extractedData1 == "O" ? "Odd" : ""));
-            // 设置uiComboBox19的选中项为extractedData2
-            int selectedIndex3 = uiComboBox19.FindString(extractedData2);
+            string txtCheck = check == "N" ? "None" : (check == "E" ? "Even" : (check == "O" ? "Odd" : ""));
+            // 设置uiComboBox19的选中项为stop
+            int selectedIndex3 = uiComboBox19.FindString(stop);
 
             if (selectedIndex3 != -1)
             {
                 uiComboBox19.SelectedIndex = selectedIndex3;
             }
-            // 设置uiComboBox20的选中项为adata
-            int selectedIndex4 = uiComboBox20.FindString(adata);
+            // 设置uiComboBox20的选中项为txtCheck
+            int selectedIndex4 = uiComboBox20.FindString(txtCheck);
 
             if (selectedIndex4 != -1)
             {
                 uiComboBox20.SelectedIndex = selectedIndex4;
             }
-                ((Control)uiButton16).Text = "查询成功";
-            ((Control)uiLabel7).Text = "查询成功";
+                uiButton16.Text = "查询成功";
+            uiLabel7.Text = "查询成功";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
            {
-                    ((Control)uiButton16).Text = "查询";
+                    uiButton16.Text = "查询";
            });
         }
 
         spManager2.Monitorstar();
-            ((Control)uiButton16).Enabled = true;
+            uiButton16.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -755,41 +755,41 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton17).Enabled = false;
+            uiButton17.Enabled = false;
         roundprocess2(200);
         if (!uiCheckBox3.Checked && !uiCheckBox4.Checked)
         {
-                ((Control)uiButton17).Text = "串口未选";
+                uiButton17.Text = "串口未选";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
             {
-                    ((Control)uiButton17).Text = "配置";
+                    uiButton17.Text = "配置";
 
             });
             isOperationInProgress = false;
-                ((Control)uiButton17).Enabled = true;
+                uiButton17.Enabled = true;
             return;
         }
 
-        List<string> dl = new List<string>();
+        List<string> rs232Params = new List<string>();
         if (uiCheckBox3.Checked)
         {
-            dl.Add("0");
-            dl.Add(uiComboBox15.SelectedItem.ToString());
-            dl.Add("8");
-            dl.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
-            dl.Add(uiComboBox16.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", dl);
+            rs232Params.Add("0");
+            rs232Params.Add(uiComboBox15.SelectedItem.ToString());
+            rs232Params.Add("8");
+            rs232Params.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
+            rs232Params.Add(uiComboBox16.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs232Params);
             spManager2.Sendcommand(uart);
         }
-        List<string> ul = new List<string>();
+        List<string> rs485Params = new List<string>();
         if (uiCheckBox4.Checked)
         {
-            ul.Add("3");
-            ul.Add(uiComboBox18.SelectedItem.ToString());
-            ul.Add("8");
-            ul.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
-            ul.Add(uiComboBox19.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", ul);
+            rs485Params.Add("3");
+            rs485Params.Add(uiComboBox18.SelectedItem.ToString());
+            rs485Params.Add("8");
+            rs485Params.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
+            rs485Params.Add(uiComboBox19.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs485Params);
             spManager2.Sendcommand(uart);
         }
         //断开连接
@@ -798,7 +798,7 @@ namespace Setting_Management
             // The switch is turned off after stopTime, because the port's old settings no longer
             // match the device.
             uiSwitch3.Active = false;
-                ((Control)uiLabel7).Text = "请根据新配置重新打开串口";
+                uiLabel7.Text = "请根据新配置重新打开串口";
             isOperationInProgress = false;
         });
     }
@@ -810,55 +810,55 @@ namespace Setting_Management
         }
         uiButton15_Click(sender, e);
         isOperationInProgress = true;
-            ((Control)uiButton4).Enabled = false;
+            uiButton4.Enabled = false;
         roundprocess2(200);
         uiCheckBox3.Checked = true; uiCheckBox4.Checked = true;
-        string mode1 = null, mode2 = null;
-        List<string> dl = new List<string>();
+        string reply232 = null, reply485 = null;
+        List<string> rs232Params = new List<string>();
         if (uiCheckBox3.Checked)
         {
-            dl.Add("0");
-            dl.Add(uiComboBox15.SelectedItem.ToString());
-            dl.Add("8");
-            dl.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
-            dl.Add(uiComboBox16.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", dl);
+            rs232Params.Add("0");
+            rs232Params.Add(uiComboBox15.SelectedItem.ToString());
+            rs232Params.Add("8");
+            rs232Params.Add(uiComboBox17.SelectedItem.ToString() == "None" ? "N" : (uiComboBox17.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox17.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox17.SelectedItem.ToString())));
+            rs232Params.Add(uiComboBox16.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs232Params);
             spManager2.Sendcommand(uart);
             if (spManager2.SeriesPortsIsOpen())
             {
-                mode1 = spManager2.ReadToEndSignal();
+                reply232 = spManager2.ReadToEndSignal();
 
             }
         }
-        List<string> ul = new List<string>();
+        List<string> rs485Params = new List<string>();
         if (uiCheckBox4.Checked)
         {
-            ul.Add("3");
-            ul.Add(uiComboBox18.SelectedItem.ToString());
-            ul.Add("8");
-            ul.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
-            ul.Add(uiComboBox19.SelectedItem.ToString());
-            string uart = "AT+UART=" + string.Join(",", ul);
+            rs485Params.Add("3");
+            rs485Params.Add(uiComboBox18.SelectedItem.ToString());
+            rs485Params.Add("8");
+            rs485Params.Add(uiComboBox20.SelectedItem.ToString() == "None" ? "N" : (uiComboBox20.SelectedItem.ToString() == "Even" ? "E" : (uiComboBox20.SelectedItem.ToString() == "Odd" ? "O" : uiComboBox20.SelectedItem.ToString())));
+            rs485Params.Add(uiComboBox19.SelectedItem.ToString());
+            string uart = "AT+UART=" + string.Join(",", rs485Params);
             spManager2.Sendcommand(uart);
             if (spManager2.SeriesPortsIsOpen())
             {
-                mode2 = spManager2.ReadToEndSignal();
+                reply485 = spManager2.ReadToEndSignal();
 
             }
         }
         // Unlike the other configure paths, this one needs OK from both AT+UART commands. Both are
         // always sent, since both boxes are ticked just above.
-        if (mode1 != null && mode1.Contains("OK") && mode2 != null && mode2.Contains("OK"))
+        if (reply232 != null && reply232.Contains("OK") && reply485 != null && reply485.Contains("OK"))
         {
-                ((Control)uiButton17).Text = "配置成功";
-            ((Control)uiLabel7).Text = "配置成功";
+                uiButton17.Text = "配置成功";
+            uiLabel7.Text = "配置成功";
             Task.Delay(1000).GetAwaiter().OnCompleted(() =>
            {
-                    ((Control)uiButton17).Text = "配置";
+                    uiButton17.Text = "配置";
            });
         }
         spManager2.Monitorstar();
-            ((Control)uiButton4).Enabled = true;
+            uiButton4.Enabled = true;
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
             isOperationInProgress = false;
@@ -868,7 +868,7 @@ namespace Setting_Management
 
         private void uiButton21_Click(object sender, System.EventArgs e)
     {
-            ((Control)uiButton21).Enabled = false;
+            uiButton21.Enabled = false;
         if (form3Instance != null && !form3Instance.IsDisposed)
         {
             form3Instance.Close();
@@ -888,14 +888,14 @@ namespace Setting_Management
             spManager2.Sendcommand("AT+DEF");
             // The two reply lines are both taken off the port, but only the first one decides
             // success.
-            string now = spManager2.Readline();
-            string yr = spManager2.Readline();
-            if (now.Contains("OK"))
+            string reply = spManager2.Readline();
+            spManager2.Readline();
+            if (reply.Contains("OK"))
             {
-                    ((Control)uiButton21).Text = "重置成功";
+                    uiButton21.Text = "重置成功";
                  Task.Delay(1000).GetAwaiter().OnCompleted(() =>
                {
-                        ((Control)uiButton21).Text = "恢复出厂设置";
+                        uiButton21.Text = "恢复出厂设置";
                });
             }
         }
@@ -965,7 +965,7 @@ namespace Setting_Management
             return;
         }
         isOperationInProgress = true;
-            ((Control)uiButton3).Enabled = false;
+            uiButton3.Enabled = false;
         string status = string.Empty;
         if (spManager2.SeriesPortsIsOpen())
         {
@@ -978,15 +978,15 @@ namespace Setting_Management
         // the joined one. "joining" contains neither of the other two words.
         if (status.Contains("joining"))
         {
-                ((Control)uiLabel7).Text = "设备入网中";
+                uiLabel7.Text = "设备入网中";
         }
         else if (status.Contains("unjoined"))
         {
-                ((Control)uiLabel7).Text = "设备未入网";
+                uiLabel7.Text = "设备未入网";
         }
         else if (status.Contains("joined"))
         {
-                ((Control)uiLabel7).Text = "设备入网成功";
+                uiLabel7.Text = "设备入网成功";
         }
         Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
         {
@@ -994,7 +994,7 @@ namespace Setting_Management
 
         });
         spManager2.Monitorstar();
-            ((Control)uiButton3).Enabled = true;
+            uiButton3.Enabled = true;
 
     }
 
@@ -1009,7 +1009,7 @@ namespace Setting_Management
             mcuFileVerText = null;
 
 
-            ((Control)uiLabel12).Text = "更新程序地址：";
+            uiLabel12.Text = "更新程序地址：";
         using (OpenFileDialog openFileDialog = new OpenFileDialog())
         {
             openFileDialog.Filter = "Zip files (*.zip)|*.zip";
@@ -1019,7 +1019,7 @@ namespace Setting_Management
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string selectedFile = openFileDialog.FileName;
-                    ((Control)uiLabel12).Text = selectedFile;
+                    uiLabel12.Text = selectedFile;
                     strUpgradeFileFullName = selectedFile;
 
                     // This runs only when the user confirms a .zip file.
