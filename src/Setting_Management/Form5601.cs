@@ -27,7 +27,7 @@ namespace Setting_Management
         /// This is the height at construction. Later heights are compared with it to choose the
         /// font step.
         /// </summary>
-        private int originwiht = 0;//窗口原始大小
+        private int originHeight = 0;//窗口原始大小
         /// <summary>
         /// The font step now applied to every control: 2, 0 or -2 points.
         /// </summary>
@@ -88,7 +88,7 @@ namespace Setting_Management
 
             InitializeComponent();
             AcceptButton = uiButton3;//回车发送
-            originwiht = this.Height;
+            originHeight = this.Height;
             SetControlsEnabled(false);
             spManager = new SerialPortManager5601();
             languageManager = new LanguageManager();
@@ -133,7 +133,7 @@ namespace Setting_Management
 
             }
             PrintAllUIComboBoxNames(this);
-            fontShift = Math.Sign(this.Height - originwiht) * 2;
+            fontShift = Math.Sign(this.Height - originHeight) * 2;
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Setting_Management
             // points larger than at start while the form is taller than at start, 2 points smaller
             // while it is shorter, and as at start at the start height, so a 9 pt font is 11 pt
             // after any taller resize. Only the change from fontShift is added.
-            float ratio = Math.Sign(this.Height - originwiht) * 2 - fontShift;
+            float ratio = Math.Sign(this.Height - originHeight) * 2 - fontShift;
 
             foreach (Control control in parent.Controls)
             {

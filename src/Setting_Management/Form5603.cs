@@ -31,7 +31,7 @@ namespace Setting_Management
         /// <summary>
         /// Form height at construction, used to choose the direction of the font shift.
         /// </summary>
-        private int originwiht;
+        private int originHeight;
         /// <summary>
         /// The font step now applied to every control: 2, 0 or -2 points.
         /// </summary>
@@ -68,7 +68,7 @@ namespace Setting_Management
             InitializeComponent();
             // Pressing Enter in the form triggers sending.
             this.AcceptButton = uiButton3;
-            originwiht = Height;
+            originHeight = Height;
             // The target address applies only to AT send and directional modes; ChangeMode enables
             // it for those.
             this.uiTextBox1.Enabled = false;
@@ -115,7 +115,7 @@ namespace Setting_Management
             }
             // Any other size change, including maximize, rescales the fonts.
             PrintAllUIComboBoxNames(this);
-            fontShift = Math.Sign(Height - originwiht) * 2f;
+            fontShift = Math.Sign(Height - originHeight) * 2f;
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Setting_Management
         /// </summary>
         private void PrintAllUIComboBoxNames(Control parent)
         {
-            float change = Math.Sign(Height - originwiht) * 2f - fontShift;
+            float change = Math.Sign(Height - originHeight) * 2f - fontShift;
             foreach (Control control in parent.Controls)
             { 
                 // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 PrintAllUIComboBoxNames()
