@@ -132,7 +132,7 @@ namespace Setting_Management
                 return; // Skip processing if transitioning between minimized and normal states
 
             }
-            PrintAllUIComboBoxNames(this);
+            ShiftFonts(this);
             fontShift = Math.Sign(this.Height - originHeight) * 2;
         }
 
@@ -140,7 +140,7 @@ namespace Setting_Management
         /// 实现窗体自适应大小
         /// </summary>
         /// <param name="parent"></param>
-        private void PrintAllUIComboBoxNames(Control parent)
+        private void ShiftFonts(Control parent)
         {
             // This is a fixed step, not a proportion. Every control (nested ones included) is 2
             // points larger than at start while the form is taller than at start, 2 points smaller
@@ -154,7 +154,7 @@ namespace Setting_Management
                 // its font takes the step once.
                 if (control.HasChildren)
                 {
-                    PrintAllUIComboBoxNames(control);
+                    ShiftFonts(control);
                 }
 
                 // 检查控件是否为任何UI控件类型

@@ -114,7 +114,7 @@ namespace Setting_Management
                 return;
             }
             // Any other size change, including maximize, rescales the fonts.
-            PrintAllUIComboBoxNames(this);
+            ShiftFonts(this);
             fontShift = Math.Sign(Height - originHeight) * 2f;
         }
 
@@ -123,17 +123,17 @@ namespace Setting_Management
         /// is shorter than at construction, up while it is taller, none at that height. Only the
         /// change from fontShift is applied, so repeated passes add nothing more.
         /// </summary>
-        private void PrintAllUIComboBoxNames(Control parent)
+        private void ShiftFonts(Control parent)
         {
             float change = Math.Sign(Height - originHeight) * 2f - fontShift;
             foreach (Control control in parent.Controls)
             { 
-                // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 PrintAllUIComboBoxNames()
+                // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 ShiftFonts()
                 if (control.HasChildren)
                 {
                     // Recurses first so controls inside the layout panels are resized too, while
                     // their parent's font is unchanged: an inherited font takes the step once.
-                    PrintAllUIComboBoxNames(control);
+                    ShiftFonts(control);
                 }
                 if (control != null)
                 {
