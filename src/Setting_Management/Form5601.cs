@@ -929,13 +929,13 @@ namespace Setting_Management
             spManager.Sendcommand("AT+ADDR?");
             AppendTextWithScrollingSD("AT+ADDR?");
             List<string> lines = spManager.Readlines();
-            Regex freqPattern = new Regex(@"Addr:(.*)");
+            Regex addrPattern = new Regex(@"Addr:(.*)");
             {
-                Match freqMatch = freqPattern.Match(lines.FirstOrDefault() ?? string.Empty);
-                if (freqMatch.Success)
+                Match addrMatch = addrPattern.Match(lines.FirstOrDefault() ?? string.Empty);
+                if (addrMatch.Success)
                 {
                     // (.*) stops before "\n" but keeps a trailing "\r", which is removed here.
-                    uiTextBox4.Text = freqMatch.Groups[1].Value.Replace("\r", "");
+                    uiTextBox4.Text = addrMatch.Groups[1].Value.Replace("\r", "");
                 }
 
 
@@ -963,33 +963,33 @@ namespace Setting_Management
                 // bits. A line such as "RS232: baud: 9600, dataBit: 8, check: N, stop: 1" adds
                 // "9600", "8", "N", "1". List index 0 is therefore baud, 2 parity and 3 stop bits,
                 // and data bits are read but not applied.
-                Regex freqPattern = new Regex(@"RS(\d+):\s*baud: (.*?),\s*dataBit: (\d+),\s*check: (.*?),\s*stop: ([\d.]+)");
+                Regex uartPattern = new Regex(@"RS(\d+):\s*baud: (.*?),\s*dataBit: (\d+),\s*check: (.*?),\s*stop: ([\d.]+)");
                 foreach (string line in lines)
                 {
                    
-                    Match freqMatch = freqPattern.Match(line);
-                    if (freqMatch.Success)
+                    Match uartMatch = uartPattern.Match(line);
+                    if (uartMatch.Success)
                     {
-                        if (freqMatch.Groups[1].Value == "232")
+                        if (uartMatch.Groups[1].Value == "232")
                         {
                             for (int i = 2; i <= 5; i++)
                             {
                                 {
-                                    baudrate232.Add(freqMatch.Groups[i].Value);
+                                    baudrate232.Add(uartMatch.Groups[i].Value);
                                 }
 
                             }
 
 
                         }
-                        if (freqMatch.Groups[1].Value == "485")
+                        if (uartMatch.Groups[1].Value == "485")
                         {
 
                             for (int i = 2; i <= 5; i++)
                             {
                 
                                 {
-                                    baudrate485.Add(freqMatch.Groups[i].Value);
+                                    baudrate485.Add(uartMatch.Groups[i].Value);
                                 }
 
                             }
