@@ -1179,9 +1179,9 @@ namespace Setting_Management
             isOperationInProgress = true;
             uiButton18.Enabled = false;
             spManager.Monitoring(false);
-            string writeFreq = "AT+DEF";
-            spManager.Sendcommand(writeFreq);
-            AppendTextWithScrollingSD(writeFreq);
+            string writeDef = "AT+DEF";
+            spManager.Sendcommand(writeDef);
+            AppendTextWithScrollingSD(writeDef);
             List<string> lines = spManager.Readlines();
             AppendTextWithScrolling(lines);
            
@@ -1865,9 +1865,9 @@ namespace Setting_Management
                 configValues.Add((uiComboBox11.SelectedItem.ToString() == "None") ? "N" : ((uiComboBox11.SelectedItem.ToString() == "Even") ? "E" : ((uiComboBox11.SelectedItem.ToString() == "Odd") ? "O" : uiComboBox11.SelectedItem.ToString())));
                 configValues.Add(uiComboBox12.SelectedItem.ToString());
 
-                string writeFreq = "AT+UART=" + string.Join(",", configValues);
-                spManager.Sendcommand(writeFreq);
-                AppendTextWithScrollingSD(writeFreq);
+                string writeUart = "AT+UART=" + string.Join(",", configValues);
+                spManager.Sendcommand(writeUart);
+                AppendTextWithScrollingSD(writeUart);
 
             }
             if (uiCheckBox2.Checked)
@@ -1879,9 +1879,9 @@ namespace Setting_Management
                 configValues.Add((uiComboBox15.SelectedItem.ToString() == "None") ? "N" : ((uiComboBox15.SelectedItem.ToString() == "Even") ? "E" : ((uiComboBox15.SelectedItem.ToString() == "Odd") ? "O" : uiComboBox15.SelectedItem.ToString())));
                 configValues.Add(uiComboBox16.SelectedItem.ToString());
 
-                string writeFreq = "AT+UART=" + string.Join(",", configValues);
-                spManager.Sendcommand(writeFreq);
-                AppendTextWithScrollingSD(writeFreq);
+                string writeUart = "AT+UART=" + string.Join(",", configValues);
+                spManager.Sendcommand(writeUart);
+                AppendTextWithScrollingSD(writeUart);
 
             }
             // No reply is read. After stopTime the switch is turned off and the user is told to
