@@ -823,10 +823,10 @@ namespace Setting_Management
                 // Both values come from the first reply line only, and each may be negative:
                 // "noise: -95" gives "-95dBm". A field missing from that line leaves its box
                 // unchanged.
-                string lastLine = lines[0].ToString();
+                string firstLine = lines[0].ToString();
                 // 解析噪音值
                 Regex noiseRegex = new Regex(@"noise:\s*(-?\d+)");
-                Match noiseMatch = noiseRegex.Match(lastLine);
+                Match noiseMatch = noiseRegex.Match(firstLine);
                 if (noiseMatch.Success)
                 {
                    
@@ -837,7 +837,7 @@ namespace Setting_Management
                 }
                 // 解析rssi值
                 Regex rssiRegex = new Regex(@"rssi:\s*(-?\d+)");
-                Match rssiMatch = rssiRegex.Match(lastLine);
+                Match rssiMatch = rssiRegex.Match(firstLine);
                 if (rssiMatch.Success)
                 {
                 
