@@ -957,8 +957,8 @@ namespace Setting_Management
             // Fewer than three reply lines leaves every wired-port selection unchanged.
             if (lines.Count > 2)
             {
-                List<string> baudrate232 = new List<string>();
-                List<string> baudrate485 = new List<string>();
+                List<string> rs232Settings = new List<string>();
+                List<string> rs485Settings = new List<string>();
                 // The groups are 1 port number, 2 baud, 3 data bits, 4 parity letter and 5 stop
                 // bits. A line such as "RS232: baud: 9600, dataBit: 8, check: N, stop: 1" adds
                 // "9600", "8", "N", "1". List index 0 is therefore baud, 2 parity and 3 stop bits,
@@ -975,7 +975,7 @@ namespace Setting_Management
                             for (int i = 2; i <= 5; i++)
                             {
                                 {
-                                    baudrate232.Add(uartMatch.Groups[i].Value);
+                                    rs232Settings.Add(uartMatch.Groups[i].Value);
                                 }
 
                             }
@@ -989,7 +989,7 @@ namespace Setting_Management
                             {
                 
                                 {
-                                    baudrate485.Add(uartMatch.Groups[i].Value);
+                                    rs485Settings.Add(uartMatch.Groups[i].Value);
                                 }
 
                             }
@@ -1002,13 +1002,13 @@ namespace Setting_Management
                 }
                
                 // If a port appears twice, its list holds eight values and the first set is used.
-                if (baudrate232.Count >= 4)
+                if (rs232Settings.Count >= 4)
                 {
                     // Spaces are stripped from the baud value because FindString is a prefix match
                     // against items such as "9600".
-                    string uiComboBox10_index = baudrate232[0].Replace(" ", "");
-                    string uiComboBox11_index = baudrate232[2];
-                    string uiComboBox12_index = baudrate232[3];
+                    string uiComboBox10_index = rs232Settings[0].Replace(" ", "");
+                    string uiComboBox11_index = rs232Settings[2];
+                    string uiComboBox12_index = rs232Settings[3];
                    
                
 
@@ -1035,12 +1035,12 @@ namespace Setting_Management
 
                     }
                 }
-                if (baudrate485.Count >= 4)
+                if (rs485Settings.Count >= 4)
                 {
-                    string uiComboBox14_index = baudrate485[0].Replace(" ", "");
+                    string uiComboBox14_index = rs485Settings[0].Replace(" ", "");
                     
-                    string uiComboBox15_index = baudrate485[2];
-                    string uiComboBox16_index = baudrate485[3];
+                    string uiComboBox15_index = rs485Settings[2];
+                    string uiComboBox16_index = rs485Settings[3];
 
                     int foundIndex11 = uiComboBox14.FindString(uiComboBox14_index);
                     if (foundIndex11 != -1)
