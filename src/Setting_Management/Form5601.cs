@@ -1362,18 +1362,18 @@ namespace Setting_Management
             if (strUpgradeFileFullName != null)
             {
                 // The name keeps its ".bin" extension, which both patterns need.
-                string fileNameWithoutExtension = new FileInfo(strUpgradeFileFullName).Name;
+                string fileName = new FileInfo(strUpgradeFileFullName).Name;
                 // This is the module package pattern: "V" followed by five fields joined by "_".
                 // For "V1.2_a_b_c_d.bin", group 1 is "1.2" (the target version) and group 4 is "c"
                 // (shown as the package target).
                 string pattern2 = @"V(.+?)_(.+?)_(.+?)_(.+?)_(.+?)\.bin";
 
-                Match match2 = System.Text.RegularExpressions.Regex.Match(fileNameWithoutExtension, pattern2);
+                Match match2 = System.Text.RegularExpressions.Regex.Match(fileName, pattern2);
                 // This is the MCU package pattern, "<current>_<target>_<device>.bin". For example,
                 // "1.0_1.1_TP5601.bin" shows "1.0 -> 1.1" and is accepted because its device field
                 // equals Device.
                 string pattern = @"(.*?)_(.*?)_(.*?)\.bin";
-                Match match = System.Text.RegularExpressions.Regex.Match(fileNameWithoutExtension, pattern);
+                Match match = System.Text.RegularExpressions.Regex.Match(fileName, pattern);
 
 
 
