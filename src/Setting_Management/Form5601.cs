@@ -1299,9 +1299,9 @@ namespace Setting_Management
             // an upgrade is using the port.
             if (uiButton6.Text != languageManager.String("updating"))
             {
-                List<string> version2 = findVersion();
-                uiLabel18.Text = version2[0];
-                uiLabel26.Text = version2[1];
+                List<string> version = findVersion();
+                uiLabel18.Text = version[0];
+                uiLabel26.Text = version[1];
             }
 
             
