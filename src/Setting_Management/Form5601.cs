@@ -1790,10 +1790,10 @@ namespace Setting_Management
             return bRxOk;
         }
 
-        private void otaOut(string text1)
+        private void otaOut(string text)
         {
             uiLabel16.ForeColor = Color.Red;
-            uiLabel16.Text = text1;
+            uiLabel16.Text = text;
             // Counts down 37 ticks of timer1 (1000 ms in the designer), about 37 s, with the close
             // and upgrade buttons locked. The bar climbs 3 per tick: it reaches 99 after 33 ticks
             // and holds there, then gets the last 1 at tick 37 to reach 100.
