@@ -1461,15 +1461,15 @@ namespace Setting_Management
                 // the worker starts.
                 string ImagePackageHeader = updata.DataInfoGet(strUpgradeFileFullName);
                 List<string> ImagePackage = updata.ImageCut(strUpgradeFileFullName);
-                IProgress<int> progressIndicator7 = new Progress<int>(value7 =>
+                IProgress<int> progressIndicator = new Progress<int>(value =>
                 {
-                    uiProcessBar1.Value = value7;
+                    uiProcessBar1.Value = value;
                 });
 
                 {
                     // SendImageMCU runs on a pool thread. Progress<int> was created on the UI
                     // thread, so its callbacks run there and may set uiProcessBar1.
-                    await Task.Run(() => SendImageMCU(ImagePackageHeader, ImagePackage, progressIndicator7));
+                    await Task.Run(() => SendImageMCU(ImagePackageHeader, ImagePackage, progressIndicator));
                     // updataStaute is written only by the worker. It is reset to false on both
                     // outcomes, so each run starts from false.
                     if (updataStaute == true)
