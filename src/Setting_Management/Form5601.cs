@@ -1699,7 +1699,7 @@ namespace Setting_Management
                 Console.WriteLine("升级包总长度" + totalDataLen);
                 // count only scales the progress value. With 526 bytes per packet, a 1,000-byte
                 // file gives ceil(1000 / 526) = 2.
-                count = (int)(Math.Ceiling((double)totalDataLen / 526.0));
+                count = (int)(Math.Ceiling(totalDataLen / 526.0));
                 Console.WriteLine("包总数" + count);
 
 
