@@ -1384,8 +1384,7 @@ namespace Setting_Management
                 if (match2.Success && match2.Groups.Count > 4)
                 {
                     Console.WriteLine("[升级包信息]：" + match2.Groups[4].Value + " 设备通信模组: " + "目标版本: " + match2.Groups[1].Value);
-                    string data = languageManager.String("paket_info") + " " + match2.Groups[4].Value + " "+ languageManager.String("paket_info_module")+ "  -> " + match2.Groups[1].Value;
-                    uiLabel24.Text = data;
+                    uiLabel24.Text = languageManager.String("paket_info") + " " + match2.Groups[4].Value + " "+ languageManager.String("paket_info_module")+ "  -> " + match2.Groups[1].Value;
 
 
                     // updataType is 2 for a module package, 1 for an MCU package and 0 for a
@@ -1398,8 +1397,7 @@ namespace Setting_Management
                 else if (match.Success && match.Groups.Count > 3)
                 {
                     Console.WriteLine("[升级包信息]：" + match.Groups[3].Value + " 设备MCU: " + "当前版本: " + match.Groups[1].Value + ";目标版本: " + match.Groups[2].Value);
-                    string data = languageManager.String("paket_info") + " " + match.Groups[3].Value + " " + languageManager.String("paket_info_device")+" " + match.Groups[1].Value + " -> " + match.Groups[2].Value;
-                    uiLabel24.Text = data;
+                    uiLabel24.Text = languageManager.String("paket_info") + " " + match.Groups[3].Value + " " + languageManager.String("paket_info_device")+" " + match.Groups[1].Value + " -> " + match.Groups[2].Value;
                     if (Device != match.Groups[3].Value)
                     {
                         uiLabel24.Text = languageManager.String("paket_error");
