@@ -1366,14 +1366,14 @@ namespace Setting_Management
                 // This is the module package pattern: "V" followed by five fields joined by "_".
                 // For "V1.2_a_b_c_d.bin", group 1 is "1.2" (the target version) and group 4 is "c"
                 // (shown as the package target).
-                string pattern2 = @"V(.+?)_(.+?)_(.+?)_(.+?)_(.+?)\.bin";
+                string modulePattern = @"V(.+?)_(.+?)_(.+?)_(.+?)_(.+?)\.bin";
 
-                Match match2 = System.Text.RegularExpressions.Regex.Match(fileName, pattern2);
+                Match moduleMatch = System.Text.RegularExpressions.Regex.Match(fileName, modulePattern);
                 // This is the MCU package pattern, "<current>_<target>_<device>.bin". For example,
                 // "1.0_1.1_TP5601.bin" shows "1.0 -> 1.1" and is accepted because its device field
                 // equals Device.
-                string pattern = @"(.*?)_(.*?)_(.*?)\.bin";
-                Match match = System.Text.RegularExpressions.Regex.Match(fileName, pattern);
+                string mcuPattern = @"(.*?)_(.*?)_(.*?)\.bin";
+                Match mcuMatch = System.Text.RegularExpressions.Regex.Match(fileName, mcuPattern);
 
 
 
@@ -1381,10 +1381,10 @@ namespace Setting_Management
 
                 // The module pattern is tested first because any name it matches also matches the
                 // looser three-field pattern.
-                if (match2.Success && match2.Groups.Count > 4)
+                if (moduleMatch.Success && moduleMatch.Groups.Count > 4)
                 {
-                    Console.WriteLine("[升级包信息]：" + match2.Groups[4].Value + " 设备通信模组: " + "目标版本: " + match2.Groups[1].Value);
-                    uiLabel24.Text = languageManager.String("paket_info") + " " + match2.Groups[4].Value + " "+ languageManager.String("paket_info_module")+ "  -> " + match2.Groups[1].Value;
+                    Console.WriteLine("[升级包信息]：" + moduleMatch.Groups[4].Value + " 设备通信模组: " + "目标版本: " + moduleMatch.Groups[1].Value);
+                    uiLabel24.Text = languageManager.String("paket_info") + " " + moduleMatch.Groups[4].Value + " "+ languageManager.String("paket_info_module")+ "  -> " + moduleMatch.Groups[1].Value;
 
 
                     // updataType is 2 for a module package, 1 for an MCU package and 0 for a
@@ -1394,11 +1394,11 @@ namespace Setting_Management
 
 
                 }
-                else if (match.Success && match.Groups.Count > 3)
+                else if (mcuMatch.Success && mcuMatch.Groups.Count > 3)
                 {
-                    Console.WriteLine("[升级包信息]：" + match.Groups[3].Value + " 设备MCU: " + "当前版本: " + match.Groups[1].Value + ";目标版本: " + match.Groups[2].Value);
-                    uiLabel24.Text = languageManager.String("paket_info") + " " + match.Groups[3].Value + " " + languageManager.String("paket_info_device")+" " + match.Groups[1].Value + " -> " + match.Groups[2].Value;
-                    if (Device != match.Groups[3].Value)
+                    Console.WriteLine("[升级包信息]：" + mcuMatch.Groups[3].Value + " 设备MCU: " + "当前版本: " + mcuMatch.Groups[1].Value + ";目标版本: " + mcuMatch.Groups[2].Value);
+                    uiLabel24.Text = languageManager.String("paket_info") + " " + mcuMatch.Groups[3].Value + " " + languageManager.String("paket_info_device")+" " + mcuMatch.Groups[1].Value + " -> " + mcuMatch.Groups[2].Value;
+                    if (Device != mcuMatch.Groups[3].Value)
                     {
                         uiLabel24.Text = languageManager.String("paket_error");
                         updataType = 0;
