@@ -421,7 +421,7 @@ namespace Setting_Management
                 return;
             }
             uiLabel1.Text = languageManager.String("findport_tips_wait");
-            string combox = uiComboBox1.SelectedItem.ToString();
+            string selectedPortName = uiComboBox1.SelectedItem.ToString();
             List<string> baudRates = new List<string>();
             // 9600 is tried first and the rest go in ascending order. 1200 has no entry in
             // uiComboBox2, so a hit there leaves the baud box unchanged.
@@ -439,7 +439,7 @@ namespace Setting_Management
             {
                 List<string> portInfo = new List<string>
                 {
-                    combox,
+                    selectedPortName,
                     baud,
                     "8",
                     "One",
