@@ -617,8 +617,7 @@ namespace Setting_Management
                 else
                 {
                     StringBuilder builder = new StringBuilder();
-                    string input = sendContent;
-                    foreach (char c in input)
+                    foreach (char c in sendContent)
                     {
                         // Each character becomes its code as hex, so "Hi" gives "4869". Characters
                         // above 0xFF produce more than two digits.
@@ -644,8 +643,7 @@ namespace Setting_Management
                 else
                 {
                     StringBuilder builder = new StringBuilder();
-                    string input = sendContent;
-                    foreach (char c in input)
+                    foreach (char c in sendContent)
                     {
                         builder.AppendFormat("{0:X2}", Convert.ToInt32(c));
                         
@@ -680,8 +678,7 @@ namespace Setting_Management
                     // 1000 with "A" sends "03E841".
                     string hexValue = decimalValue.ToString("X4");
                     StringBuilder builder = new StringBuilder();
-                    string input = sendContent;
-                    foreach (char c in input)
+                    foreach (char c in sendContent)
                     {
                         builder.AppendFormat("{0:X2}", (int)c);
 
