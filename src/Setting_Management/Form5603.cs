@@ -635,7 +635,6 @@ namespace Setting_Management
             else if (stauts == 1)
             {
                
-                Regex regex = new Regex("^[0-9]+$");
                 if (sendContent.Length == 0)
                 {
                     MessageBox.Show(languageManager.String("send_tips_empty"), languageManager.String("send_tips_error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
