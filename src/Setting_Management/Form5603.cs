@@ -918,8 +918,7 @@ namespace Setting_Management
             var match = regex.Match(returnvalue.FirstOrDefault() ?? string.Empty);
             if (match.Success && match.Groups.Count > 1)
             {
-                var value = match.Groups[1].Value.Replace("\r", ""); ;
-                this.uiTextBox4.Text =value; 
+                this.uiTextBox4.Text = match.Groups[1].Value.Replace("\r", "");
                 
             }
             AppendTextWithScrolling(returnvalue);
