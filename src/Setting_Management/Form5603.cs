@@ -840,10 +840,10 @@ namespace Setting_Management
            List<string> returnvalue = spManager.Readlines();
             if (returnvalue.Count > 0)
             {
-                var sr = returnvalue[0].ToString();
+                var firstLine = returnvalue[0].ToString();
                 // 匹配noise的正则表达式
                 Regex noiseRegex = new Regex(@"noise:\s*(-?\d+)");
-                Match noiseMatch = noiseRegex.Match(sr);
+                Match noiseMatch = noiseRegex.Match(firstLine);
                 if (noiseMatch.Success && noiseMatch.Groups.Count > 1)
                 {
                     string noiseValue = noiseMatch.Groups[1].Value;
@@ -851,7 +851,7 @@ namespace Setting_Management
                 }
                 // 匹配rssi的正则表达式
                 Regex rssiRegex = new Regex(@"rssi:\s*(-?\d+)");
-                Match rssiMatch = rssiRegex.Match(sr);
+                Match rssiMatch = rssiRegex.Match(firstLine);
                 if (rssiMatch.Success)
                 {
                     string rssiValue = rssiMatch.Groups[1].Value;
