@@ -27,7 +27,7 @@ namespace Setting_Management
         /// This is the height at construction. Later heights are compared with it to choose the
         /// font step.
         /// </summary>
-        private int originwiht = 0;//窗口原始大小
+        private int originHeight = 0;//窗口原始大小
         /// <summary>
         /// The font step now applied to every control: 2, 0 or -2 points.
         /// </summary>
@@ -88,7 +88,7 @@ namespace Setting_Management
 
             InitializeComponent();
             AcceptButton = uiButton3;//回车发送
-            originwiht = this.Height;
+            originHeight = this.Height;
             SetControlsEnabled(false);
             spManager = new SerialPortManager5601();
             languageManager = new LanguageManager();
@@ -132,21 +132,21 @@ namespace Setting_Management
                 return; // Skip processing if transitioning between minimized and normal states
 
             }
-            PrintAllUIComboBoxNames(this);
-            fontShift = Math.Sign(this.Height - originwiht) * 2;
+            ShiftFonts(this);
+            fontShift = Math.Sign(this.Height - originHeight) * 2;
         }
 
         /// <summary>
         /// 实现窗体自适应大小
         /// </summary>
         /// <param name="parent"></param>
-        private void PrintAllUIComboBoxNames(Control parent)
+        private void ShiftFonts(Control parent)
         {
             // This is a fixed step, not a proportion. Every control (nested ones included) is 2
             // points larger than at start while the form is taller than at start, 2 points smaller
             // while it is shorter, and as at start at the start height, so a 9 pt font is 11 pt
             // after any taller resize. Only the change from fontShift is added.
-            float ratio = Math.Sign(this.Height - originwiht) * 2 - fontShift;
+            float ratio = Math.Sign(this.Height - originHeight) * 2 - fontShift;
 
             foreach (Control control in parent.Controls)
             {
@@ -154,7 +154,7 @@ namespace Setting_Management
                 // its font takes the step once.
                 if (control.HasChildren)
                 {
-                    PrintAllUIComboBoxNames(control);
+                    ShiftFonts(control);
                 }
 
                 // 检查控件是否为任何UI控件类型
@@ -823,10 +823,10 @@ namespace Setting_Management
                 // Both values come from the first reply line only, and each may be negative:
                 // "noise: -95" gives "-95dBm". A field missing from that line leaves its box
                 // unchanged.
-                string lastLine = lines[0].ToString();
+                string firstLine = lines[0].ToString();
                 // 解析噪音值
                 Regex noiseRegex = new Regex(@"noise:\s*(-?\d+)");
-                Match noiseMatch = noiseRegex.Match(lastLine);
+                Match noiseMatch = noiseRegex.Match(firstLine);
                 if (noiseMatch.Success)
                 {
                    
@@ -837,7 +837,7 @@ namespace Setting_Management
                 }
                 // 解析rssi值
                 Regex rssiRegex = new Regex(@"rssi:\s*(-?\d+)");
-                Match rssiMatch = rssiRegex.Match(lastLine);
+                Match rssiMatch = rssiRegex.Match(firstLine);
                 if (rssiMatch.Success)
                 {
                 
@@ -929,13 +929,13 @@ namespace Setting_Management
             spManager.Sendcommand("AT+ADDR?");
             AppendTextWithScrollingSD("AT+ADDR?");
             List<string> lines = spManager.Readlines();
-            Regex freqPattern = new Regex(@"Addr:(.*)");
+            Regex addrPattern = new Regex(@"Addr:(.*)");
             {
-                Match freqMatch = freqPattern.Match(lines.FirstOrDefault() ?? string.Empty);
-                if (freqMatch.Success)
+                Match addrMatch = addrPattern.Match(lines.FirstOrDefault() ?? string.Empty);
+                if (addrMatch.Success)
                 {
                     // (.*) stops before "\n" but keeps a trailing "\r", which is removed here.
-                    uiTextBox4.Text = freqMatch.Groups[1].Value.Replace("\r", "");
+                    uiTextBox4.Text = addrMatch.Groups[1].Value.Replace("\r", "");
                 }
 
 
@@ -957,39 +957,39 @@ namespace Setting_Management
             // Fewer than three reply lines leaves every wired-port selection unchanged.
             if (lines.Count > 2)
             {
-                List<string> baudrate232 = new List<string>();
-                List<string> baudrate485 = new List<string>();
+                List<string> rs232Settings = new List<string>();
+                List<string> rs485Settings = new List<string>();
                 // The groups are 1 port number, 2 baud, 3 data bits, 4 parity letter and 5 stop
                 // bits. A line such as "RS232: baud: 9600, dataBit: 8, check: N, stop: 1" adds
                 // "9600", "8", "N", "1". List index 0 is therefore baud, 2 parity and 3 stop bits,
                 // and data bits are read but not applied.
-                Regex freqPattern = new Regex(@"RS(\d+):\s*baud: (.*?),\s*dataBit: (\d+),\s*check: (.*?),\s*stop: ([\d.]+)");
+                Regex uartPattern = new Regex(@"RS(\d+):\s*baud: (.*?),\s*dataBit: (\d+),\s*check: (.*?),\s*stop: ([\d.]+)");
                 foreach (string line in lines)
                 {
                    
-                    Match freqMatch = freqPattern.Match(line);
-                    if (freqMatch.Success)
+                    Match uartMatch = uartPattern.Match(line);
+                    if (uartMatch.Success)
                     {
-                        if (freqMatch.Groups[1].Value == "232")
+                        if (uartMatch.Groups[1].Value == "232")
                         {
                             for (int i = 2; i <= 5; i++)
                             {
                                 {
-                                    baudrate232.Add(freqMatch.Groups[i].Value);
+                                    rs232Settings.Add(uartMatch.Groups[i].Value);
                                 }
 
                             }
 
 
                         }
-                        if (freqMatch.Groups[1].Value == "485")
+                        if (uartMatch.Groups[1].Value == "485")
                         {
 
                             for (int i = 2; i <= 5; i++)
                             {
                 
                                 {
-                                    baudrate485.Add(freqMatch.Groups[i].Value);
+                                    rs485Settings.Add(uartMatch.Groups[i].Value);
                                 }
 
                             }
@@ -1002,13 +1002,13 @@ namespace Setting_Management
                 }
                
                 // If a port appears twice, its list holds eight values and the first set is used.
-                if (baudrate232.Count >= 4)
+                if (rs232Settings.Count >= 4)
                 {
                     // Spaces are stripped from the baud value because FindString is a prefix match
                     // against items such as "9600".
-                    string uiComboBox10_index = baudrate232[0].Replace(" ", "");
-                    string uiComboBox11_index = baudrate232[2];
-                    string uiComboBox12_index = baudrate232[3];
+                    string uiComboBox10_index = rs232Settings[0].Replace(" ", "");
+                    string uiComboBox11_index = rs232Settings[2];
+                    string uiComboBox12_index = rs232Settings[3];
                    
                
 
@@ -1035,12 +1035,12 @@ namespace Setting_Management
 
                     }
                 }
-                if (baudrate485.Count >= 4)
+                if (rs485Settings.Count >= 4)
                 {
-                    string uiComboBox14_index = baudrate485[0].Replace(" ", "");
+                    string uiComboBox14_index = rs485Settings[0].Replace(" ", "");
                     
-                    string uiComboBox15_index = baudrate485[2];
-                    string uiComboBox16_index = baudrate485[3];
+                    string uiComboBox15_index = rs485Settings[2];
+                    string uiComboBox16_index = rs485Settings[3];
 
                     int foundIndex11 = uiComboBox14.FindString(uiComboBox14_index);
                     if (foundIndex11 != -1)
@@ -1179,9 +1179,9 @@ namespace Setting_Management
             isOperationInProgress = true;
             uiButton18.Enabled = false;
             spManager.Monitoring(false);
-            string writeFreq = "AT+DEF";
-            spManager.Sendcommand(writeFreq);
-            AppendTextWithScrollingSD(writeFreq);
+            string writeDef = "AT+DEF";
+            spManager.Sendcommand(writeDef);
+            AppendTextWithScrollingSD(writeDef);
             List<string> lines = spManager.Readlines();
             AppendTextWithScrolling(lines);
            
@@ -1299,9 +1299,9 @@ namespace Setting_Management
             // an upgrade is using the port.
             if (uiButton6.Text != languageManager.String("updating"))
             {
-                List<string> version2 = findVersion();
-                uiLabel18.Text = version2[0];
-                uiLabel26.Text = version2[1];
+                List<string> version = findVersion();
+                uiLabel18.Text = version[0];
+                uiLabel26.Text = version[1];
             }
 
             
@@ -1362,18 +1362,18 @@ namespace Setting_Management
             if (strUpgradeFileFullName != null)
             {
                 // The name keeps its ".bin" extension, which both patterns need.
-                string fileNameWithoutExtension = new FileInfo(strUpgradeFileFullName).Name;
+                string fileName = new FileInfo(strUpgradeFileFullName).Name;
                 // This is the module package pattern: "V" followed by five fields joined by "_".
                 // For "V1.2_a_b_c_d.bin", group 1 is "1.2" (the target version) and group 4 is "c"
                 // (shown as the package target).
-                string pattern2 = @"V(.+?)_(.+?)_(.+?)_(.+?)_(.+?)\.bin";
+                string modulePattern = @"V(.+?)_(.+?)_(.+?)_(.+?)_(.+?)\.bin";
 
-                Match match2 = System.Text.RegularExpressions.Regex.Match(fileNameWithoutExtension, pattern2);
+                Match moduleMatch = System.Text.RegularExpressions.Regex.Match(fileName, modulePattern);
                 // This is the MCU package pattern, "<current>_<target>_<device>.bin". For example,
                 // "1.0_1.1_TP5601.bin" shows "1.0 -> 1.1" and is accepted because its device field
                 // equals Device.
-                string pattern = @"(.*?)_(.*?)_(.*?)\.bin";
-                Match match = System.Text.RegularExpressions.Regex.Match(fileNameWithoutExtension, pattern);
+                string mcuPattern = @"(.*?)_(.*?)_(.*?)\.bin";
+                Match mcuMatch = System.Text.RegularExpressions.Regex.Match(fileName, mcuPattern);
 
 
 
@@ -1381,11 +1381,10 @@ namespace Setting_Management
 
                 // The module pattern is tested first because any name it matches also matches the
                 // looser three-field pattern.
-                if (match2.Success && match2.Groups.Count > 4)
+                if (moduleMatch.Success && moduleMatch.Groups.Count > 4)
                 {
-                    Console.WriteLine("[升级包信息]：" + match2.Groups[4].Value + " 设备通信模组: " + "目标版本: " + match2.Groups[1].Value);
-                    string data = languageManager.String("paket_info") + " " + match2.Groups[4].Value + " "+ languageManager.String("paket_info_module")+ "  -> " + match2.Groups[1].Value;
-                    uiLabel24.Text = data;
+                    Console.WriteLine("[升级包信息]：" + moduleMatch.Groups[4].Value + " 设备通信模组: " + "目标版本: " + moduleMatch.Groups[1].Value);
+                    uiLabel24.Text = languageManager.String("paket_info") + " " + moduleMatch.Groups[4].Value + " "+ languageManager.String("paket_info_module")+ "  -> " + moduleMatch.Groups[1].Value;
 
 
                     // updataType is 2 for a module package, 1 for an MCU package and 0 for a
@@ -1395,12 +1394,11 @@ namespace Setting_Management
 
 
                 }
-                else if (match.Success && match.Groups.Count > 3)
+                else if (mcuMatch.Success && mcuMatch.Groups.Count > 3)
                 {
-                    Console.WriteLine("[升级包信息]：" + match.Groups[3].Value + " 设备MCU: " + "当前版本: " + match.Groups[1].Value + ";目标版本: " + match.Groups[2].Value);
-                    string data = languageManager.String("paket_info") + " " + match.Groups[3].Value + " " + languageManager.String("paket_info_device")+" " + match.Groups[1].Value + " -> " + match.Groups[2].Value;
-                    uiLabel24.Text = data;
-                    if (Device != match.Groups[3].Value)
+                    Console.WriteLine("[升级包信息]：" + mcuMatch.Groups[3].Value + " 设备MCU: " + "当前版本: " + mcuMatch.Groups[1].Value + ";目标版本: " + mcuMatch.Groups[2].Value);
+                    uiLabel24.Text = languageManager.String("paket_info") + " " + mcuMatch.Groups[3].Value + " " + languageManager.String("paket_info_device")+" " + mcuMatch.Groups[1].Value + " -> " + mcuMatch.Groups[2].Value;
+                    if (Device != mcuMatch.Groups[3].Value)
                     {
                         uiLabel24.Text = languageManager.String("paket_error");
                         updataType = 0;
@@ -1461,15 +1459,15 @@ namespace Setting_Management
                 // the worker starts.
                 string ImagePackageHeader = updata.DataInfoGet(strUpgradeFileFullName);
                 List<string> ImagePackage = updata.ImageCut(strUpgradeFileFullName);
-                IProgress<int> progressIndicator7 = new Progress<int>(value7 =>
+                IProgress<int> progressIndicator = new Progress<int>(value =>
                 {
-                    uiProcessBar1.Value = value7;
+                    uiProcessBar1.Value = value;
                 });
 
                 {
                     // SendImageMCU runs on a pool thread. Progress<int> was created on the UI
                     // thread, so its callbacks run there and may set uiProcessBar1.
-                    await Task.Run(() => SendImageMCU(ImagePackageHeader, ImagePackage, progressIndicator7));
+                    await Task.Run(() => SendImageMCU(ImagePackageHeader, ImagePackage, progressIndicator));
                     // updataStaute is written only by the worker. It is reset to false on both
                     // outcomes, so each run starts from false.
                     if (updataStaute == true)
@@ -1699,7 +1697,7 @@ namespace Setting_Management
                 Console.WriteLine("升级包总长度" + totalDataLen);
                 // count only scales the progress value. With 526 bytes per packet, a 1,000-byte
                 // file gives ceil(1000 / 526) = 2.
-                count = (int)(Math.Ceiling((double)totalDataLen / 526.0));
+                count = (int)(Math.Ceiling(totalDataLen / 526.0));
                 Console.WriteLine("包总数" + count);
 
 
@@ -1790,10 +1788,10 @@ namespace Setting_Management
             return bRxOk;
         }
 
-        private void otaOut(string text1)
+        private void otaOut(string text)
         {
             uiLabel16.ForeColor = Color.Red;
-            uiLabel16.Text = text1;
+            uiLabel16.Text = text;
             // Counts down 37 ticks of timer1 (1000 ms in the designer), about 37 s, with the close
             // and upgrade buttons locked. The bar climbs 3 per tick: it reaches 99 after 33 ticks
             // and holds there, then gets the last 1 at tick 37 to reach 100.
@@ -1865,9 +1863,9 @@ namespace Setting_Management
                 configValues.Add((uiComboBox11.SelectedItem.ToString() == "None") ? "N" : ((uiComboBox11.SelectedItem.ToString() == "Even") ? "E" : ((uiComboBox11.SelectedItem.ToString() == "Odd") ? "O" : uiComboBox11.SelectedItem.ToString())));
                 configValues.Add(uiComboBox12.SelectedItem.ToString());
 
-                string writeFreq = "AT+UART=" + string.Join(",", configValues);
-                spManager.Sendcommand(writeFreq);
-                AppendTextWithScrollingSD(writeFreq);
+                string writeUart = "AT+UART=" + string.Join(",", configValues);
+                spManager.Sendcommand(writeUart);
+                AppendTextWithScrollingSD(writeUart);
 
             }
             if (uiCheckBox2.Checked)
@@ -1879,9 +1877,9 @@ namespace Setting_Management
                 configValues.Add((uiComboBox15.SelectedItem.ToString() == "None") ? "N" : ((uiComboBox15.SelectedItem.ToString() == "Even") ? "E" : ((uiComboBox15.SelectedItem.ToString() == "Odd") ? "O" : uiComboBox15.SelectedItem.ToString())));
                 configValues.Add(uiComboBox16.SelectedItem.ToString());
 
-                string writeFreq = "AT+UART=" + string.Join(",", configValues);
-                spManager.Sendcommand(writeFreq);
-                AppendTextWithScrollingSD(writeFreq);
+                string writeUart = "AT+UART=" + string.Join(",", configValues);
+                spManager.Sendcommand(writeUart);
+                AppendTextWithScrollingSD(writeUart);
 
             }
             // No reply is read. After stopTime the switch is turned off and the user is told to

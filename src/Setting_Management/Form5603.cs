@@ -31,7 +31,7 @@ namespace Setting_Management
         /// <summary>
         /// Form height at construction, used to choose the direction of the font shift.
         /// </summary>
-        private int originwiht;
+        private int originHeight;
         /// <summary>
         /// The font step now applied to every control: 2, 0 or -2 points.
         /// </summary>
@@ -68,7 +68,7 @@ namespace Setting_Management
             InitializeComponent();
             // Pressing Enter in the form triggers sending.
             this.AcceptButton = uiButton3;
-            originwiht = Height;
+            originHeight = Height;
             // The target address applies only to AT send and directional modes; ChangeMode enables
             // it for those.
             this.uiTextBox1.Enabled = false;
@@ -114,8 +114,8 @@ namespace Setting_Management
                 return;
             }
             // Any other size change, including maximize, rescales the fonts.
-            PrintAllUIComboBoxNames(this);
-            fontShift = Math.Sign(Height - originwiht) * 2f;
+            ShiftFonts(this);
+            fontShift = Math.Sign(Height - originHeight) * 2f;
         }
 
         /// <summary>
@@ -123,17 +123,17 @@ namespace Setting_Management
         /// is shorter than at construction, up while it is taller, none at that height. Only the
         /// change from fontShift is applied, so repeated passes add nothing more.
         /// </summary>
-        private void PrintAllUIComboBoxNames(Control parent)
+        private void ShiftFonts(Control parent)
         {
-            float change = Math.Sign(Height - originwiht) * 2f - fontShift;
+            float change = Math.Sign(Height - originHeight) * 2f - fontShift;
             foreach (Control control in parent.Controls)
             { 
-                // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 PrintAllUIComboBoxNames()
+                // 如果当前的 control 是一个容器（例如：Panel、GroupBox），则递归调用 ShiftFonts()
                 if (control.HasChildren)
                 {
                     // Recurses first so controls inside the layout panels are resized too, while
                     // their parent's font is unchanged: an inherited font takes the step once.
-                    PrintAllUIComboBoxNames(control);
+                    ShiftFonts(control);
                 }
                 if (control != null)
                 {
@@ -421,7 +421,7 @@ namespace Setting_Management
                 return;
             }
             uiLabel1.Text = languageManager.String("findport_tips_wait");
-            string combox = uiComboBox1.SelectedItem.ToString();
+            string selectedPortName = uiComboBox1.SelectedItem.ToString();
             List<string> baudRates = new List<string>();
             // 9600 is tried first and the rest go in ascending order. 1200 has no entry in
             // uiComboBox2, so a hit there leaves the baud box unchanged.
@@ -439,7 +439,7 @@ namespace Setting_Management
             {
                 List<string> portInfo = new List<string>
                 {
-                    combox,
+                    selectedPortName,
                     baud,
                     "8",
                     "One",
@@ -617,8 +617,7 @@ namespace Setting_Management
                 else
                 {
                     StringBuilder builder = new StringBuilder();
-                    string input = sendContent;
-                    foreach (char c in input)
+                    foreach (char c in sendContent)
                     {
                         // Each character becomes its code as hex, so "Hi" gives "4869". Characters
                         // above 0xFF produce more than two digits.
@@ -636,7 +635,6 @@ namespace Setting_Management
             else if (stauts == 1)
             {
                
-                Regex regex = new Regex("^[0-9]+$");
                 if (sendContent.Length == 0)
                 {
                     MessageBox.Show(languageManager.String("send_tips_empty"), languageManager.String("send_tips_error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -644,8 +642,7 @@ namespace Setting_Management
                 else
                 {
                     StringBuilder builder = new StringBuilder();
-                    string input = sendContent;
-                    foreach (char c in input)
+                    foreach (char c in sendContent)
                     {
                         builder.AppendFormat("{0:X2}", Convert.ToInt32(c));
                         
@@ -680,8 +677,7 @@ namespace Setting_Management
                     // 1000 with "A" sends "03E841".
                     string hexValue = decimalValue.ToString("X4");
                     StringBuilder builder = new StringBuilder();
-                    string input = sendContent;
-                    foreach (char c in input)
+                    foreach (char c in sendContent)
                     {
                         builder.AppendFormat("{0:X2}", (int)c);
 
@@ -844,10 +840,10 @@ namespace Setting_Management
            List<string> returnvalue = spManager.Readlines();
             if (returnvalue.Count > 0)
             {
-                var sr = returnvalue[0].ToString();
+                var firstLine = returnvalue[0].ToString();
                 // 匹配noise的正则表达式
                 Regex noiseRegex = new Regex(@"noise:\s*(-?\d+)");
-                Match noiseMatch = noiseRegex.Match(sr);
+                Match noiseMatch = noiseRegex.Match(firstLine);
                 if (noiseMatch.Success && noiseMatch.Groups.Count > 1)
                 {
                     string noiseValue = noiseMatch.Groups[1].Value;
@@ -855,7 +851,7 @@ namespace Setting_Management
                 }
                 // 匹配rssi的正则表达式
                 Regex rssiRegex = new Regex(@"rssi:\s*(-?\d+)");
-                Match rssiMatch = rssiRegex.Match(sr);
+                Match rssiMatch = rssiRegex.Match(firstLine);
                 if (rssiMatch.Success)
                 {
                     string rssiValue = rssiMatch.Groups[1].Value;
@@ -922,8 +918,7 @@ namespace Setting_Management
             var match = regex.Match(returnvalue.FirstOrDefault() ?? string.Empty);
             if (match.Success && match.Groups.Count > 1)
             {
-                var value = match.Groups[1].Value.Replace("\r", ""); ;
-                this.uiTextBox4.Text =value; 
+                this.uiTextBox4.Text = match.Groups[1].Value.Replace("\r", "");
                 
             }
             AppendTextWithScrolling(returnvalue);
@@ -1454,7 +1449,7 @@ namespace Setting_Management
             bool bRet = false;
 
             // 将升级数据打包成协议帧
-            string strFrame = Protocol.CmdFrame((byte)0xE3, lsPktData);
+            string strFrame = Protocol.CmdFrame(0xE3, lsPktData);
             Console.WriteLine("正在发送第"+nSeq.ToString()+"包升级数据");
 
             Protocol oProtocol = new Protocol();
