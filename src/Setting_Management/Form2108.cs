@@ -1024,7 +1024,7 @@ namespace Setting_Management
         {
             Boolean bRet = false;
 
-            String strSendCmd = Protocol.CmdFrame(227, lsPktData);
+            String strSendCmd = Protocol.CmdFrame((ushort)Protocol.m_enCmdType.Write, lsPktData);
             Console.WriteLine("正在发送第" + nSeq + "包升级数据");
             int nTimeout = 0;
             Protocol protocol = new Protocol();

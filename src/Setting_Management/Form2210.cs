@@ -928,7 +928,7 @@ namespace Setting_Management
         {
             bool bRet = false;
             // The frame is built once and resent unchanged on each of up to three tries.
-            string strSendCmd = Protocol.CmdFrame(0xE3, lsPktData);
+            string strSendCmd = Protocol.CmdFrame((ushort)Protocol.m_enCmdType.Write, lsPktData);
             Console.WriteLine("正在发送第" + nSeq.ToString() + "包升级数据");
             //重试3次
             int i;
