@@ -1751,7 +1751,7 @@ namespace Setting_Management
             bool bRxOk = false;
             // The frame is built once with command 0xE3 and resent unchanged on up to three
             // attempts.
-            string strTxUpCmd = Protocol.CmdFrame(0xE3, lsPktData);
+            string strTxUpCmd = Protocol.CmdFrame((ushort)Protocol.m_enCmdType.Write, lsPktData);
 
 
             Console.WriteLine("正在发送第" + nSeq.ToString() + "包升级数据");

@@ -1449,7 +1449,7 @@ namespace Setting_Management
             bool bRet = false;
 
             // 将升级数据打包成协议帧
-            string strFrame = Protocol.CmdFrame(0xE3, lsPktData);
+            string strFrame = Protocol.CmdFrame((ushort)Protocol.m_enCmdType.Write, lsPktData);
             Console.WriteLine("正在发送第"+nSeq.ToString()+"包升级数据");
 
             Protocol oProtocol = new Protocol();
